@@ -1,0 +1,8 @@
+namespace TALDAREN.Model {
+    #region Enum: BarLocation
+    public enum BarLocation {
+        Top,
+        Bottom
+    }
+    #endregion
+}

@@ -1,0 +1,5 @@
+namespace TALDAREN.Model {
+    public interface IContextExtensions {
+        void UpdateEntityBeforeSaving(object entry, string userName = null);
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace TALDAREN.Model {
+
+    #region Interface: IDBResolver
+    
+    public interface IDBResolver {        
+        Type[] GetDatabaseDefinitions();
+    }
+    #endregion
+}

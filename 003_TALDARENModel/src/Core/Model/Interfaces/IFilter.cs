@@ -1,0 +1,10 @@
+namespace TALDAREN.Model {
+
+    #region IFilter
+
+    public interface IFilter {
+        FilterType FilterType {get;set;}
+        ModuleType Module { get; set; }
+    }
+    #endregion
+}

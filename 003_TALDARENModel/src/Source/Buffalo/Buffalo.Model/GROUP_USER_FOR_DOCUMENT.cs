@@ -1,0 +1,22 @@
+using System;
+using System.Xml.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace TALDAREN.Model
+{
+	[Serializable()]
+	public class GROUP_USER_FOR_DOCUMENT 
+	{
+        public decimal ID { get; set; }
+        public string GROUP_ID { get; set; }
+        public string USER_ID { get; set; }
+        public string USER_NAME { get; set; }
+        public string USER_NAME_NOSIGN { get; set; }
+        public int STATUS { get; set; }
+		
+		public override string ToString()
+		{
+			return "GROUP_USER_FOR_DOCUMENT";
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace TALDAREN.Model.Helpers {
+    #region Enum: ProfileType
+    public enum ProfileType {
+        Admin,
+        Manager,
+        SiteSupervisor,
+        ProjectManager,
+        Client
+    }
+    #endregion
+}

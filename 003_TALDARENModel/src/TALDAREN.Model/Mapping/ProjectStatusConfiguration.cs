@@ -1,0 +1,43 @@
+using System.Data.Entity.Infrastructure.Annotations;
+using System.Data.Entity.ModelConfiguration;
+using System.Linq;
+using System.Linq.Expressions;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace TALDAREN.Model.Mapping
+{
+    /// <summary>
+    /// Das Mapping zwischen der Datenbank-Tabelle project_statuses und der
+    /// Klasse ProjectStatus. Über die Models wird der Zugriff auf DB-Inhalte
+    /// vereinfacht.
+    /// </summary>
+    public class ProjectStatusConfiguration : EntityTypeConfiguration<ProjectStatus>
+    {
+        /// <summary>
+        /// Konstruktor der Klasse
+        /// </summary>
+        public ProjectStatusConfiguration()
+        {
+            //Primary Key
+            this.HasKey(p => p.ID);
+
+            //Table and Columns
+            this.ToTable("project_statuses", "model");
+            this.Property(p => p.ID).HasColumnName("id").IsRequired().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+                    this.Property(p => p.NameDE).HasColumnName("name_de").IsUnicode(true).HasMaxLength(100);
+                    this.Property(p => p.Locked).HasColumnName("locked").IsRequired();
+                    this.Property(p => p.NameEN).HasColumnName("name_en").IsUnicode(true).HasMaxLength(100);
+                    this.Property(p => p.NameIT).HasColumnName("name_it").IsUnicode(true).HasMaxLength(100);
+                    this.Property(p => p.NameFR).HasColumnName("name_fr").IsUnicode(true).HasMaxLength(100);
+                    this.Property(p => p.NameES).HasColumnName("name_es").IsUnicode(true).HasMaxLength(100);
+                    this.Property(p => p.Order).HasColumnName("order").IsRequired();
+            
+            
+            //Foreign Key Constraints
+                        this.HasMany(c => c.Projects)
+                .WithOptional(c => c.Status)
+                .HasForeignKey(c => c.StatusID)
+                .WillCascadeOnDelete(false);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity.ModelConfiguration;
+using System.Linq;
+
+namespace TALDAREN.Model.Mapping
+{
+	// Generated at 26.06.2017 12:16:14
+	/// <summary>
+	/// Mappingklasse für die Datenbanktabelle 'time_categories'.<br />
+	/// </summary>
+	public class TimeCategoryConfiguration : EntityTypeConfiguration<TimeCategory>
+	{
+		/// <summary>
+		/// Initialisierung aller Spalten
+		/// </summary>
+		public TimeCategoryConfiguration()
+		{
+			 // Table & Column Mappings
+			this.HasKey(p => p.Id).ToTable("time_categories", "model");
+			this.Property(p => p.Symbol).HasColumnName("symbol").HasMaxLength(2).IsRequired().IsUnicode(true);
+			this.Property(p => p.NameDE).HasColumnName("name_de").HasMaxLength(100).IsUnicode(true);
+			this.Property(p => p.Id).HasColumnName("id").IsRequired().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity); // primary key
+			this.Property(p => p.WorkDay).HasColumnName("workday").IsRequired();
+			this.Property(p => p.NameEN).HasColumnName("name_en").HasMaxLength(100).IsUnicode(true);
+			this.Property(p => p.NameIT).HasColumnName("name_it").HasMaxLength(100).IsUnicode(true);
+			this.Property(p => p.NameFR).HasColumnName("name_fr").HasMaxLength(100).IsUnicode(true);
+			this.Property(p => p.NameES).HasColumnName("name_es").HasMaxLength(100).IsUnicode(true);
+			this.Property(p => p.Locked).HasColumnName("locked").IsRequired();
+			this.Property(p => p.Order).HasColumnName("order").IsRequired();
+
+            // Navigation Property Mappings
+            this.HasMany(p => p.Days).WithOptional(c => c.Category).HasForeignKey(p => p.CategoryID).WillCascadeOnDelete(false);
+            this.HasMany(p => p.StandardTimes).WithOptional(c => c.Category).HasForeignKey(p => p.CategoryID).WillCascadeOnDelete(false);
+		}
+	}
+}

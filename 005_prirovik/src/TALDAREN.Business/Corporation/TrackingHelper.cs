@@ -1,0 +1,9 @@
+using TALDAREN.Model;
+using TN.ComLib;
+
+namespace TALDAREN.Business
+{
+    public class TrackingHelper : CommonHelper<TRACKING>
+    {
+    }
+}

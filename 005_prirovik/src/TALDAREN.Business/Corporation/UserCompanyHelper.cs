@@ -1,0 +1,11 @@
+using TALDAREN.Model;
+using TN.ComLib;
+using TN.ComLib.DB;
+using TN.ComLib.File;
+
+namespace TALDAREN.Business
+{
+    public class UserCompanyHelper : CommonHelper<USER_COMPANY>
+    {
+    }
+}

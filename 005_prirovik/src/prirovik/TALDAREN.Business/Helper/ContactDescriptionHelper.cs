@@ -1,0 +1,19 @@
+#region
+
+using TN.ComLib;
+using TALDAREN.Model;
+using TN.ComLib.DB;
+using TN.ComLib.XML;
+
+#endregion
+
+namespace TALDAREN.Business
+{
+    /// <summary>
+    /// Summary description for ContactDescriptionHelper
+    /// </summary>
+    public class ContactDescriptionHelper : CommonHelper<CONTACT_DESCRIPTION>
+    {
+    }
+  
+}

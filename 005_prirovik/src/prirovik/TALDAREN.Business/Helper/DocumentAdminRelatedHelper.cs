@@ -1,0 +1,13 @@
+using TN.ComLib;
+using TALDAREN.Model;
+using TN.ComLib.DB;
+using TN.ComLib.XML;
+
+namespace TALDAREN.Business
+{
+    public class DocumentAdminRelatedHelper : CommonHelper<DOCUMENTSADMINRELATED>
+    {
+            
+    }
+   
+}

@@ -1,0 +1,12 @@
+using TN.ComLib;
+using TALDAREN.Model;
+using TN.ComLib.DB;
+using TN.ComLib.XML;
+
+namespace TALDAREN.Business
+{
+    public class DocumentsAdminDetailHelper : CommonHelper<DOCUMENTSADMINDETAIL>
+    {
+            
+    }
+}

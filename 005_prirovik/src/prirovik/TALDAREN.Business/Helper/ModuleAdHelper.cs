@@ -1,0 +1,16 @@
+#region
+
+using TN.ComLib;
+using TALDAREN.Model;
+using TN.ComLib.DB;
+using TN.ComLib.XML;
+
+#endregion
+
+namespace TALDAREN.Business
+{
+    public class ModuleAdHelper : CommonHelper<MODULES_AD>
+    {
+    }
+   
+}

@@ -1,0 +1,11 @@
+using TN.ComLib;
+using TN.ComLib.File;
+using TALDAREN.Model;
+using TN.ComLib.DateTime;
+
+namespace TALDAREN.Business
+{
+    public class ModulesPathHelper : CommonHelper<MODULESPATH>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using TN.ComLib;
+using TN.ComLib.File;
+using TALDAREN.Model;
+using TN.ComLib.DateTime;
+
+
+namespace TALDAREN.Business
+{
+    public class QuizResultManageDetailHelper : CommonHelper<QUIZ_RESULT_MANAGEDETAIL>
+    {
+    }
+}
