@@ -530,8 +530,8 @@ public static class ApiPath
         public const string GetForGridWithInfoRoute = nameof(GetForGridWithInfo);
         public const string DescriptionByPage = nameof(DescriptionByPage);
         public const string GetUrlsRoute = nameof(GetUrls);
-        public const string GetPipelineStatusRoute = nameof(GetPipelineStatus);
-        public const string GetKnowledgeBaseDocumentsRoute = nameof(GetKnowledgeBaseDocuments);
+        public const string GetPipelineStatusRoute = "GetPipelineStatus";
+        public const string GetKnowledgeBaseDocumentsRoute = "GetKnowledgeBaseDocuments";
 
         public static string GetForGridWithInfo() => $"api/{nameof(DescriptionPage)}/{GetForGridWithInfoRoute}";
         public static string GetKnowledgeBaseDocumentForList() => $"api/{nameof(DescriptionPage)}/{GetKnowledgeBaseDocumentsRoute}";

@@ -100,16 +100,16 @@ public static class ComfortClassExtensions
                 {
                     case null:
                         break;
-                    case _ when name.Equals("Неизвестно", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Неизвестно", StringComparison.OrdinalIgnoreCase):
                         value = ComfortClass.Unknown;
                         return true;
-                    case _ when name.Equals("Бюджет", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Бюджет", StringComparison.OrdinalIgnoreCase):
                         value = ComfortClass.Budget;
                         return true;
-                    case _ when name.Equals("Комфорт", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Комфорт", StringComparison.OrdinalIgnoreCase):
                         value = ComfortClass.Comfort;
                         return true;
-                    case _ when name.Equals("Люкс", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Люкс", StringComparison.OrdinalIgnoreCase):
                         value = ComfortClass.Lux;
                         return true;
                 }
@@ -140,16 +140,16 @@ public static class ComfortClassExtensions
             {
                 case null:
                     break;
-                case _ when name.Equals("Unknown", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Unknown", StringComparison.OrdinalIgnoreCase):
                     value = ComfortClass.Unknown;
                     return true;
-                case _ when name.Equals("Budget", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Budget", StringComparison.OrdinalIgnoreCase):
                     value = ComfortClass.Budget;
                     return true;
-                case _ when name.Equals("Comfort", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Comfort", StringComparison.OrdinalIgnoreCase):
                     value = ComfortClass.Comfort;
                     return true;
-                case _ when name.Equals("Lux", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Lux", StringComparison.OrdinalIgnoreCase):
                     value = ComfortClass.Lux;
                     return true;
                 case not null when int.TryParse(name, out int result):
@@ -199,16 +199,16 @@ public static class ComfortClassExtensions
             {
                 switch (name)
                 {
-                    case _ when name.Equals("Неизвестно", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Неизвестно", StringComparison.OrdinalIgnoreCase):
                         result = ComfortClass.Unknown;
                         return true;
-                    case _ when name.Equals("Бюджет", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Бюджет", StringComparison.OrdinalIgnoreCase):
                         result = ComfortClass.Budget;
                         return true;
-                    case _ when name.Equals("Комфорт", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Комфорт", StringComparison.OrdinalIgnoreCase):
                         result = ComfortClass.Comfort;
                         return true;
-                    case _ when name.Equals("Люкс", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Люкс", StringComparison.OrdinalIgnoreCase):
                         result = ComfortClass.Lux;
                         return true;
                 }
@@ -217,16 +217,16 @@ public static class ComfortClassExtensions
             {
                 switch (name)
                 {
-                    case _ when name.Equals("Неизвестно", StringComparison.Ordinal):
+                    case var _ when name.Equals("Неизвестно", StringComparison.Ordinal):
                         result = ComfortClass.Unknown;
                         return true;
-                    case _ when name.Equals("Бюджет", StringComparison.Ordinal):
+                    case var _ when name.Equals("Бюджет", StringComparison.Ordinal):
                         result = ComfortClass.Budget;
                         return true;
-                    case _ when name.Equals("Комфорт", StringComparison.Ordinal):
+                    case var _ when name.Equals("Комфорт", StringComparison.Ordinal):
                         result = ComfortClass.Comfort;
                         return true;
-                    case _ when name.Equals("Люкс", StringComparison.Ordinal):
+                    case var _ when name.Equals("Люкс", StringComparison.Ordinal):
                         result = ComfortClass.Lux;
                         return true;
                 }
@@ -237,19 +237,19 @@ public static class ComfortClassExtensions
         {
             switch (name)
             {
-                case _ when name.Equals("Unknown", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Unknown", StringComparison.OrdinalIgnoreCase):
                     result = ComfortClass.Unknown;
                     return true;
-                case _ when name.Equals("Budget", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Budget", StringComparison.OrdinalIgnoreCase):
                     result = ComfortClass.Budget;
                     return true;
-                case _ when name.Equals("Comfort", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Comfort", StringComparison.OrdinalIgnoreCase):
                     result = ComfortClass.Comfort;
                     return true;
-                case _ when name.Equals("Lux", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Lux", StringComparison.OrdinalIgnoreCase):
                     result = ComfortClass.Lux;
                     return true;
-                case _ when int.TryParse(name, out int r):
+                case var _ when int.TryParse(name, out int r):
                     result = (ComfortClass)r;
                     return true;
             }
@@ -258,19 +258,19 @@ public static class ComfortClassExtensions
         {
             switch (name)
             {
-                case _ when name.Equals("Unknown", StringComparison.Ordinal):
+                case var _ when name.Equals("Unknown", StringComparison.Ordinal):
                     result = ComfortClass.Unknown;
                     return true;
-                case _ when name.Equals("Budget", StringComparison.Ordinal):
+                case var _ when name.Equals("Budget", StringComparison.Ordinal):
                     result = ComfortClass.Budget;
                     return true;
-                case _ when name.Equals("Comfort", StringComparison.Ordinal):
+                case var _ when name.Equals("Comfort", StringComparison.Ordinal):
                     result = ComfortClass.Comfort;
                     return true;
-                case _ when name.Equals("Lux", StringComparison.Ordinal):
+                case var _ when name.Equals("Lux", StringComparison.Ordinal):
                     result = ComfortClass.Lux;
                     return true;
-                case _ when int.TryParse(name, out int r):
+                case var _ when int.TryParse(name, out int r):
                     result = (ComfortClass)r;
                     return true;
             }

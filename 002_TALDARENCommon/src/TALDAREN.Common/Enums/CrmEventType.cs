@@ -112,22 +112,22 @@ public static class CrmEventTypeExtensions
                 {
                     case null:
                         break;
-                    case _ when name.Equals("Встреча", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Встреча", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Meeting;
                         return true;
-                    case _ when name.Equals("Сайт", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Сайт", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Site;
                         return true;
-                    case _ when name.Equals("Звонок", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Звонок", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Call;
                         return true;
-                    case _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Email;
                         return true;
-                    case _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Sms;
                         return true;
-                    case _ when name.Equals("Автоконтроль", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Автоконтроль", StringComparison.OrdinalIgnoreCase):
                         value = CrmEventType.Control;
                         return true;
                 }
@@ -164,22 +164,22 @@ public static class CrmEventTypeExtensions
             {
                 case null:
                     break;
-                case _ when name.Equals("Meeting", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Meeting", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Meeting;
                     return true;
-                case _ when name.Equals("Site", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Site", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Site;
                     return true;
-                case _ when name.Equals("Call", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Call", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Call;
                     return true;
-                case _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Email;
                     return true;
-                case _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Sms;
                     return true;
-                case _ when name.Equals("Control", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Control", StringComparison.OrdinalIgnoreCase):
                     value = CrmEventType.Control;
                     return true;
                 case not null when int.TryParse(name, out int result):
@@ -235,22 +235,22 @@ public static class CrmEventTypeExtensions
             {
                 switch (name)
                 {
-                    case _ when name.Equals("Встреча", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Встреча", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Meeting;
                         return true;
-                    case _ when name.Equals("Сайт", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Сайт", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Site;
                         return true;
-                    case _ when name.Equals("Звонок", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Звонок", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Call;
                         return true;
-                    case _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Email;
                         return true;
-                    case _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Sms;
                         return true;
-                    case _ when name.Equals("Автоконтроль", StringComparison.OrdinalIgnoreCase):
+                    case var _ when name.Equals("Автоконтроль", StringComparison.OrdinalIgnoreCase):
                         result = CrmEventType.Control;
                         return true;
                 }
@@ -259,22 +259,22 @@ public static class CrmEventTypeExtensions
             {
                 switch (name)
                 {
-                    case _ when name.Equals("Встреча", StringComparison.Ordinal):
+                    case var _ when name.Equals("Встреча", StringComparison.Ordinal):
                         result = CrmEventType.Meeting;
                         return true;
-                    case _ when name.Equals("Сайт", StringComparison.Ordinal):
+                    case var _ when name.Equals("Сайт", StringComparison.Ordinal):
                         result = CrmEventType.Site;
                         return true;
-                    case _ when name.Equals("Звонок", StringComparison.Ordinal):
+                    case var _ when name.Equals("Звонок", StringComparison.Ordinal):
                         result = CrmEventType.Call;
                         return true;
-                    case _ when name.Equals("Email", StringComparison.Ordinal):
+                    case var _ when name.Equals("Email", StringComparison.Ordinal):
                         result = CrmEventType.Email;
                         return true;
-                    case _ when name.Equals("Sms", StringComparison.Ordinal):
+                    case var _ when name.Equals("Sms", StringComparison.Ordinal):
                         result = CrmEventType.Sms;
                         return true;
-                    case _ when name.Equals("Автоконтроль", StringComparison.Ordinal):
+                    case var _ when name.Equals("Автоконтроль", StringComparison.Ordinal):
                         result = CrmEventType.Control;
                         return true;
                 }
@@ -285,25 +285,25 @@ public static class CrmEventTypeExtensions
         {
             switch (name)
             {
-                case _ when name.Equals("Meeting", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Meeting", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Meeting;
                     return true;
-                case _ when name.Equals("Site", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Site", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Site;
                     return true;
-                case _ when name.Equals("Call", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Call", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Call;
                     return true;
-                case _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Email", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Email;
                     return true;
-                case _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Sms", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Sms;
                     return true;
-                case _ when name.Equals("Control", StringComparison.OrdinalIgnoreCase):
+                case var _ when name.Equals("Control", StringComparison.OrdinalIgnoreCase):
                     result = CrmEventType.Control;
                     return true;
-                case _ when int.TryParse(name, out int r):
+                case var _ when int.TryParse(name, out int r):
                     result = (CrmEventType)r;
                     return true;
             }
@@ -312,25 +312,25 @@ public static class CrmEventTypeExtensions
         {
             switch (name)
             {
-                case _ when name.Equals("Meeting", StringComparison.Ordinal):
+                case var _ when name.Equals("Meeting", StringComparison.Ordinal):
                     result = CrmEventType.Meeting;
                     return true;
-                case _ when name.Equals("Site", StringComparison.Ordinal):
+                case var _ when name.Equals("Site", StringComparison.Ordinal):
                     result = CrmEventType.Site;
                     return true;
-                case _ when name.Equals("Call", StringComparison.Ordinal):
+                case var _ when name.Equals("Call", StringComparison.Ordinal):
                     result = CrmEventType.Call;
                     return true;
-                case _ when name.Equals("Email", StringComparison.Ordinal):
+                case var _ when name.Equals("Email", StringComparison.Ordinal):
                     result = CrmEventType.Email;
                     return true;
-                case _ when name.Equals("Sms", StringComparison.Ordinal):
+                case var _ when name.Equals("Sms", StringComparison.Ordinal):
                     result = CrmEventType.Sms;
                     return true;
-                case _ when name.Equals("Control", StringComparison.Ordinal):
+                case var _ when name.Equals("Control", StringComparison.Ordinal):
                     result = CrmEventType.Control;
                     return true;
-                case _ when int.TryParse(name, out int r):
+                case var _ when int.TryParse(name, out int r):
                     result = (CrmEventType)r;
                     return true;
             }
