@@ -5,7 +5,8 @@ namespace TALDAREN.Model.Helpers {
         Manager,
         SiteSupervisor,
         ProjectManager,
-        Client
+        Client,
+        Standard
     }
     #endregion
 }

@@ -13,6 +13,7 @@ using TALDAREN.Model;
 
 namespace TALDAREN.Business
 {
+    using Log = TN.ComLib.File.Log;
     public class MenuHelper
     {
         #region METHODS █
@@ -70,7 +71,7 @@ namespace TALDAREN.Business
                 {
                     strSQL += string.Format(SQL_UPDATE_BATH, strFieldName[i], strNewValue[i], wh[i]) + ";";
                 }
-                return DBAccess.Update(strSQL + " GO;");
+                return DBAccess.Update(strSQL);
             }
             catch (Exception ex)
             {

@@ -15,7 +15,7 @@ namespace TALDAREN.Business
     public class ContentHdrHelper : CommonHelper<CONTENTHDR>
     {
         #region Constants
-        private const string SQL_UPDATE_HIT = "UPDATE [CONTENTHDR] SET HITS = ISNULL(HITS,0) + 1 WHERE CONTENT_ID = {0}";
+        private const string SQL_UPDATE_HIT = "UPDATE CONTENTHDR SET HITS = COALESCE(HITS,0) + 1 WHERE CONTENT_ID = {0}";
         #endregion
         public static List<CONTENTHDR> GetSpecial(string strContentId, string strLang)
         {
@@ -36,7 +36,7 @@ namespace TALDAREN.Business
             var strSql = string.Format(SQL_UPDATE_HIT, condition.CONTENT_ID);
             if (!string.IsNullOrEmpty(condition.LANGUAGE))
             {
-                strSql += " AND [LANGUAGE] = '" + condition.LANGUAGE.Replace("'", "''") + "'";
+                strSql += " AND LANGUAGE = '" + condition.LANGUAGE.Replace("'", "''") + "'";
             }
             var rows = DBAccess.ExecuteNonQuery(strSql);
             var contenthdr = GetOne(condition);

@@ -17,14 +17,14 @@ namespace TALDAREN.Business
         public const int DOCFILE = 5;
         public const int NOTES = 100;
         public const int NOTES_TECHNICAL = 101;
-        private const string SQL_UPDATE_HIT = "UPDATE DOCUMENTSADMIN SET HITS = ISNULL(HITS,0) + 1 WHERE DOC_ADMIN_ID = {0}";
+        private const string SQL_UPDATE_HIT = "UPDATE DOCUMENTSADMIN SET HITS = COALESCE(HITS,0) + 1 WHERE DOC_ADMIN_ID = {0}";
         #endregion
         public static int UpdateHit(DOCUMENTSADMIN_SEARCHCONDITION condition)
         {
             var strSql = string.Format(SQL_UPDATE_HIT, condition.DOC_ADMIN_ID);
             if (!string.IsNullOrEmpty(condition.LANGUAGE))
             {
-                strSql += " AND [LANGUAGE] = '" + condition.LANGUAGE.Replace("'", "''") + "'";
+                strSql += " AND LANGUAGE = '" + condition.LANGUAGE.Replace("'", "''") + "'";
             }
             return DBAccess.ExecuteNonQuery(strSql);
         }

@@ -8,6 +8,7 @@ using TN.ComLib.File;
 
 namespace TALDAREN.Business
 {
+    using Log = TN.ComLib.File.Log;
     /// <summary>
     /// Summary description for QuestionAnswerHelper
     /// </summary>

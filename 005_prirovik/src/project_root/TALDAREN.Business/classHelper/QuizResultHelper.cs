@@ -21,7 +21,7 @@ namespace TALDAREN.Business
                     return null;
                 if (string.IsNullOrEmpty(strLanguage))
                     strLanguage = "vi";
-                List<DOCUMENT_QUESTION_TEMPLATE> listRecord = XML.DataParse<DOCUMENT_QUESTION_TEMPLATE>.FromDataSetXml2List(strXml);
+                List<DOCUMENT_QUESTION_TEMPLATE> listRecord = TN.ComLib.XML.DataParse<DOCUMENT_QUESTION_TEMPLATE>.FromDataSetXml2List(strXml);
 
                 if (listRecord != null && listRecord.Count > 0)
                 {

@@ -1,0 +1,26 @@
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Linq;
+using TALDAREN.Model.Mapping;
+using Xunit;
+
+namespace TALDAREN.Model.Tests
+{
+    public class ModelTests
+    {
+        [Fact]
+        public void ModelBuildsFromAllConfigurations()
+        {
+            var builder = new DbModelBuilder();
+            builder.Configurations.AddFromAssembly(typeof(ProjectConfiguration).Assembly);
+            var model = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2008"));
+            model.Compile();
+
+            Assert.Equal(135, model.ConceptualModel.EntityTypes.Count());
+            Assert.Equal(188, model.ConceptualModel.AssociationTypes.Count());
+            var tables = model.StoreModel.Container.EntitySets.ToList();
+            Assert.Equal(140, tables.Count);
+            Assert.Equal(138, tables.Count(t => t.Schema == "model"));
+        }
+    }
+}

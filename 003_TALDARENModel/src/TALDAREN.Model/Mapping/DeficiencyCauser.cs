@@ -1,0 +1,15 @@
+namespace TALDAREN.Model
+{
+    /// <summary>
+    /// Entity reached only as a navigation target of Deficiency (no configuration; mapped by convention).
+    /// </summary>
+    public class DeficiencyCauser
+    {
+        public int ID { get; set; }
+        public int DeficiencyID { get; set; }
+        public int? StatusID { get; set; }
+
+        public virtual Deficiency Deficiency { get; set; }
+        public virtual DeficiencyStatus Status { get; set; }
+    }
+}

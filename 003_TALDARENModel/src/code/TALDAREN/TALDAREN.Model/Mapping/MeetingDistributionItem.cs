@@ -1,0 +1,16 @@
+namespace TALDAREN.Model
+{
+    /// <summary>
+    /// Entity of the table model.meeting_distributionlists, mapped by MeetingDistributionItemConfiguration.
+    /// </summary>
+    public class MeetingDistributionItem : ChangeLoggerBase
+    {
+        public int ID { get; set; }
+        public int? EmployeeID { get; set; }
+        public int MeetingID { get; set; }
+        public string Comment { get; set; }
+
+        public virtual Employee Employee { get; set; }
+        public virtual Meeting Meeting { get; set; }
+    }
+}
