@@ -46,7 +46,7 @@ public class ClusterController(
     {
         var records = await _backClusterTransportVehicleRepository
             .Query()
-            .Where(m => m.VehicleTypeId is not null)
+            .Where(m => m.VehicleTypeId != null)
             .OrderBy(o => o.SequenceNumber)
             .Distinct()
             .ToListAsync();

@@ -32,7 +32,7 @@ namespace TALDAREN.API.Controllers
 
             var dto = models.MapToListOf<Common.DTO.SimpleDto>(_mapper);
 
-            return Ok(dto, dto.Count);
+            return Ok<List<Common.DTO.SimpleDto>>(dto, dto.Count);
         }
 
 

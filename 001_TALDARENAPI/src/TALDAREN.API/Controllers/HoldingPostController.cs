@@ -3,7 +3,6 @@ using TALDAREN.API.Core.Helpers.Interfaces;
 using TALDAREN.API.Core.Models;
 using TALDAREN.API.Core.Repository.Interfaces;
 using TALDAREN.DTO;
-using TALDAREN.DTO.Common;
 using CALVIREL.Common.Services.Interfaces;
 
 namespace TALDAREN.API.Controllers

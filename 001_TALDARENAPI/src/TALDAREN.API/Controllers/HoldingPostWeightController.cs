@@ -5,7 +5,6 @@ using TALDAREN.API.Core.Repository.Interfaces;
 using TALDAREN.API.Core.Extensions;
 using TALDAREN.API.Core.Services.Interfaces;
 using TALDAREN.DTO;
-using TALDAREN.DTO.Common;
 using CALVIREL.Common.Services.Interfaces;
 using Microsoft.AspNetCore.Mvc;
 

@@ -4,7 +4,6 @@ using Core.Models;
 using Core.Repository.Interfaces;
 using Core.Services.Interfaces;
 using Microsoft.Extensions.Hosting;
-using Options;
 using SkiaSharp;
 
 public class PictureService : BackgroundService

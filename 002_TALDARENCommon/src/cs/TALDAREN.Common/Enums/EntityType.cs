@@ -61,5 +61,29 @@ public enum EntityType
 
     [Description("Страница регионов")] RegionPage = 23,
     
-    [Description("Страница регионов")] PricePage = 24
+    [Description("Страница регионов")] PricePage = 24,
+
+    [Description("Пользователь")] User = 25,
+
+    [Description("Транспорт")] Transport = 26,
+
+    [Description("Сеть")] Network = 27,
+
+    [Description("Товар")] Product = 28,
+
+    [Description("Категория товаров")] ProductCategory = 29,
+
+    [Description("Дилер")] Dealer = 30,
+
+    [Description("Клиент бэк-офиса")] BackOfficeClient = 31,
+
+    [Description("Новость")] News = 32,
+
+    [Description("Спецпредложение")] Special = 33,
+
+    [Description("Фото транспорта")] TransportModelPhoto = 34,
+
+    [Description("Словарь сайта")] SiteDictionary = 35,
+
+    [Description("Баннер")] Banner = 36
 }

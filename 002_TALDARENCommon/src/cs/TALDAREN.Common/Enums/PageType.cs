@@ -46,4 +46,9 @@ public enum PageType : int
     /// Цены
     /// </summary>
     [Description("Цены")] PricePage = 8,
+
+    /// <summary>
+    /// Главная страница
+    /// </summary>
+    [Description("Главная страница")] MainPage = 9,
 }

@@ -12,7 +12,7 @@ using TALDAREN.Common;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Newtonsoft.Json;
-using ServiceMacros = TALDAREN.API.Core.Enums.ServiceMacros;
+using ServiceMacros = TALDAREN.Common.Enums.ServiceMacrosBusPage;
 
 namespace TALDAREN.API.Controllers;
 
@@ -222,6 +222,6 @@ public class BaseController : ControllerBase
     {
         return Enum.GetValues(typeof(ServiceMacros))
             .Cast<ServiceMacros>()
-            .Select(macros => global::TALDAREN.API.Core.Enums.ServiceMacrosExtensions.ToStringFast(macros)).ToList();
+            .Select(macros => global::TALDAREN.Common.Enums.ServiceMacrosBusPageExtensions.ToStringFast(macros)).ToList();
     }
 }

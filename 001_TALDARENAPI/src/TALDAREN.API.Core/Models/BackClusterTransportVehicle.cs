@@ -1,0 +1,11 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Кластер транспорта бэк-офиса
+/// </summary>
+public class BackClusterTransportVehicle : BaseModel
+{
+    public virtual string Name { get; set; }
+    public virtual string SequenceNumber { get; set; }
+    public virtual int? VehicleTypeId { get; set; }
+}

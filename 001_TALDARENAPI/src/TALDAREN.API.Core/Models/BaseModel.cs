@@ -1,0 +1,9 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Базовая сущность
+/// </summary>
+public abstract class BaseModel
+{
+    public virtual int Id { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Страна
+/// </summary>
+public class Country : BaseModel
+{
+    public virtual string Name { get; set; }
+}

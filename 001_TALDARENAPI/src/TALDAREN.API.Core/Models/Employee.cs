@@ -1,0 +1,10 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Сотрудник
+/// </summary>
+public class Employee : BaseModel
+{
+    public virtual string Login { get; set; }
+    public virtual bool IsActive { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Кейс
+/// </summary>
+public class Portfolio : BaseModel
+{
+    public virtual int? SiteId { get; set; }
+    public virtual int? SiteNetworkId { get; set; }
+}
