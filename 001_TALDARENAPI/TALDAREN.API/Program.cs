@@ -55,6 +55,10 @@ builder.Services.AddScoped<IKendoHelper, KendoHelper>();
 builder.Services.AddScoped<IRedirectionLinkHelper, RedirectionLinkHelper>();
 builder.Services.AddScoped<IPageHelper, PageHelper>();
 builder.Services.AddSingleton<IObmenoCloudFileStorageService, ObmenoCloudFileStorageService>();
+builder.Services.AddScoped<IPasswordHelper, PasswordHelper>();
+// Внешние службы: бэк-офис (BackOffice:Url) и чат-модель (ChatGpt:Url, ChatGpt:Key, ChatGpt:Model)
+builder.Services.AddHttpClient<IExternalEventHelper, ExternalEventHelper>();
+builder.Services.AddSingleton<IChatGptService, ChatGptService>();
 
 // Фоновые службы включаются настройками HostedServices:*
 if (builder.Configuration.GetValue<bool>("HostedServices:PictureService"))

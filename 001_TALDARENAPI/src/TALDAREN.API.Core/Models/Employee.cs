@@ -7,4 +7,6 @@ public class Employee : BaseModel
 {
     public virtual string Login { get; set; }
     public virtual bool IsActive { get; set; }
+    /// <summary>Хеш пароля (формат ASP.NET Core Identity PasswordHasher)</summary>
+    public virtual string PasswordHash { get; set; }
 }
