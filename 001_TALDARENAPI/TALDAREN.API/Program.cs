@@ -59,6 +59,13 @@ builder.Services.AddScoped<IPasswordHelper, PasswordHelper>();
 // Внешние службы: бэк-офис (BackOffice:Url) и чат-модель (ChatGpt:Url, ChatGpt:Key, ChatGpt:Model)
 builder.Services.AddHttpClient<IExternalEventHelper, ExternalEventHelper>();
 builder.Services.AddSingleton<IChatGptService, ChatGptService>();
+// Кейсы, типы кейсов, клиенты, карта сайтов; файлы облака МТС в папке FileStorage:Mts
+builder.Services.AddScoped<IPortfolioHelper, PortfolioHelper>();
+builder.Services.AddScoped<IPortfolioTypeHelper, PortfolioTypeHelper>();
+builder.Services.AddScoped<IClientHelper, ClientHelper>();
+builder.Services.AddScoped<ISiteHelper, SiteHelper>();
+builder.Services.AddScoped<ISitemapRemoteHelper, SitemapRemoteHelper>();
+builder.Services.AddSingleton<IMtsCloudFileStorageService, MtsCloudFileStorageService>();
 
 // Фоновые службы включаются настройками HostedServices:*
 if (builder.Configuration.GetValue<bool>("HostedServices:PictureService"))

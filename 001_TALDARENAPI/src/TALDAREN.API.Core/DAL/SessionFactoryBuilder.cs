@@ -6,6 +6,7 @@ using NHibernate.Dialect;
 using NHibernate.Driver;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Tool.hbm2ddl;
+using TALDAREN.Common.Enums;
 using TALDAREN.API.Core.Models;
 using Environment = NHibernate.Cfg.Environment;
 
@@ -73,6 +74,29 @@ public static class SessionFactoryBuilder
                 }
             }
         };
+
+        // Коллекция сущности: обратная сторона ссылки элемента на владельца (XId), либо фото владельца (Photo.EntityId и EntityType)
+        mapper.BeforeMapBag += (inspector, member, map) =>
+        {
+            var container = member.GetContainerEntity(inspector);
+            var element = member.LocalMember.GetPropertyOrFieldType().DetermineCollectionElementType();
+            var reference = element.GetProperties().FirstOrDefault(p => typeof(BaseModel).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsAssignableFrom(container));
+            map.Inverse(true);
+            if (reference != null)
+                map.Key(k => { k.Column(reference.Name + "Id"); k.ForeignKey("none"); });
+            else if (element == typeof(Photo) && Enum.TryParse<EntityType>(container.Name, out var entityType))
+            {
+                map.Key(k => { k.Column(nameof(Photo.EntityId)); k.ForeignKey("none"); });
+                map.Where($"{nameof(Photo.EntityType)} = {(int)entityType}");
+            }
+        };
+        // Тип кейсов - страница: своя таблица со ссылкой PageId на Page
+        mapper.IsTablePerClass((type, declared) => declared || type == typeof(PortfolioType));
+        mapper.JoinedSubclass<PortfolioType>(map =>
+        {
+            map.Key(k => k.Column(nameof(PortfolioType.PageId)));
+            map.Property(e => e.PageId, p => { p.Insert(false); p.Update(false); });
+        });
 
         var entities = typeof(BaseModel).Assembly.GetExportedTypes()
             .Where(type => type.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);

@@ -18,14 +18,57 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
 {
     public async Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(IQueryable<T> query, DataSourceRequest request)
     {
-        request ??= new DataSourceRequest();
+        var (page, total) = await ApplyRequestAsync(Filter(query, request), request, CancellationToken.None);
+        var list = await page.ToListAsync();
+        return (list.MapToListOf<TDto>(mapper), total);
+    }
 
-        foreach (var filter in request.Filters ?? [])
+    public async Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(IQueryable<T> query, DataSourceRequest request,
+        Expression<Func<T, T>> selector, IEnumerable<KendoSelectorData> selectorData = null, CancellationToken cancellationToken = default)
+    {
+        query = Filter(query, request);
+        var (page, total) = await ApplyRequestAsync(query, request, cancellationToken);
+        var list = await page.Select(selector).ToListAsync(cancellationToken);
+
+        // дополнительные выборки: свойство записей страницы берётся из отдельного запроса по их Id
+        var idProperty = typeof(T).GetProperty("Id");
+        foreach (var data in list.Count > 0 && idProperty?.PropertyType == typeof(int) ? selectorData ?? [] : [])
+        {
+            var ids = list.ConvertAll(e => (int)idProperty.GetValue(e)!);
+            var parameter = Expression.Parameter(typeof(T), "e");
+            var inPage = Expression.Lambda<Func<T, bool>>(
+                Expression.Call(Expression.Constant(ids), typeof(List<int>).GetMethod(nameof(List<int>.Contains))!, Expression.Property(parameter, idProperty)),
+                parameter);
+            var extra = (await query.Where(inPage).Select((Expression<Func<T, T>>)data.Selector).ToListAsync(cancellationToken))
+                .ToDictionary(e => (int)idProperty.GetValue(e)!);
+            var property = typeof(T).GetProperty(data.PropertyName)!;
+            foreach (var item in list)
+            {
+                if (extra.TryGetValue((int)idProperty.GetValue(item)!, out var source))
+                    property.SetValue(item, property.GetValue(source));
+            }
+        }
+
+        return (list.MapToListOf<TDto>(mapper), total);
+    }
+
+    private static IQueryable<T> Filter<T>(IQueryable<T> query, DataSourceRequest request)
+    {
+        foreach (var filter in request?.Filters ?? [])
         {
             query = query.Where(CreateFilter<T>(filter));
         }
 
-        var total = await query.CountAsync();
+        return query;
+    }
+
+    /// <summary>Число записей, сортировки и страница запроса</summary>
+    private static async Task<(IQueryable<T> page, int total)> ApplyRequestAsync<T>(IQueryable<T> query, DataSourceRequest request,
+        CancellationToken cancellationToken)
+    {
+        request ??= new DataSourceRequest();
+
+        var total = await query.CountAsync(cancellationToken);
 
         var sorted = false;
         foreach (var sort in request.Sorts ?? [])
@@ -39,8 +82,7 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
             query = query.Skip((Math.Max(request.Page, 1) - 1) * request.PageSize).Take(request.PageSize);
         }
 
-        var list = await query.ToListAsync();
-        return (list.MapToListOf<TDto>(mapper), total);
+        return (query, total);
     }
 
     private static IQueryable<T> OrderBy<T>(IQueryable<T> query, SortDescriptor sort, bool thenBy)

@@ -46,5 +46,51 @@ public class MappingProfile : Profile
             .ForMember(d => d.IsUseInLinkFormation, o => o.MapFrom(s => s.IsUseInLinkFormationEnum == YesNo.Yes))
             .ForMember(d => d.Site, o => o.MapFrom(s => s.SiteId > 0 ? new Site { Id = s.SiteId.Value } : null))
             .ForMember(d => d.SiteNetwork, o => o.MapFrom(s => s.SiteNetworkId > 0 ? new SiteNetwork { Id = s.SiteNetworkId.Value } : null));
+
+        // Кейсы, типы кейсов, видео кейсов, клиенты; ссылки берутся из загруженной сущности либо из её столбца XId
+        CreateMap<Site, SiteContentDto>();
+        CreateMap<SiteNetwork, SiteContentDto>().ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id));
+        CreateMap<SiteNetwork, SiteNetworkDto>().ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id));
+        CreateMap<Photo, PhotoDto>();
+        CreateMap<Portfolio, PortfolioViewDto>()
+            .ForMember(d => d.IsPreventNavigationToPageEnum, o => o.MapFrom(s => s.IsPreventNavigationToPage ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.IsUseInBreadCrumbFormationEnum, o => o.MapFrom(s => s.IsUseInBreadCrumbFormation ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.IsUseInLinkFormationEnum, o => o.MapFrom(s => s.IsUseInLinkFormation ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.Client, o => o.MapFrom(s => s.Client != null ? s.Client.Id : 0))
+            .ForMember(d => d.PortfolioType, o => o.MapFrom(s => s.Parent != null ? s.Parent.Id : s.ParentId ?? 0))
+            .ForMember(d => d.PortfolioTypeName, o => o.MapFrom(s => s.Parent.Name))
+            .ForMember(d => d.GroupObjectId, o => o.MapFrom(s => s.GroupObject.Id))
+            .ForMember(d => d.TownId, o => o.MapFrom(s => s.Town.Id))
+            .ForMember(d => d.SiteId, o => o.MapFrom(s => s.Site != null ? s.Site.Id : s.SiteId))
+            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.SiteNetwork != null ? s.SiteNetwork.Id : s.SiteNetworkId))
+            .ForMember(d => d.CreatedByName, o => o.MapFrom(s => s.CreatedBy.Client.Name))
+            .ForMember(d => d.ParentSite, o => o.Ignore())
+            .ForMember(d => d.SiteContent, o => o.Ignore());
+        CreateMap<Portfolio, PortfolioDto>()
+            .ForMember(d => d.Url, o => o.MapFrom(s => s.Parent != null ? s.Parent.Url + "/" + s.Url : s.Url))
+            .ForMember(d => d.PortfolioTypePageUrl, o => o.MapFrom(s => s.Parent.Url));
+        CreateMap<PortfolioType, PortfolioTypeViewDto>()
+            .ForMember(d => d.IsPreventNavigationToPageEnum, o => o.MapFrom(s => s.IsPreventNavigationToPage ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.IsUseInBreadCrumbFormationEnum, o => o.MapFrom(s => s.IsUseInBreadCrumbFormation ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.IsUseInLinkFormationEnum, o => o.MapFrom(s => s.IsUseInLinkFormation ? YesNo.Yes : YesNo.No))
+            .ForMember(d => d.GroupObjectId, o => o.MapFrom(s => s.GroupObject.Id))
+            .ForMember(d => d.SiteId, o => o.MapFrom(s => s.Site != null ? s.Site.Id : s.SiteId))
+            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.SiteNetwork != null ? s.SiteNetwork.Id : s.SiteNetworkId))
+            .ForMember(d => d.CreatedByName, o => o.MapFrom(s => s.CreatedBy.Client.Name))
+            .ForMember(d => d.ParentSite, o => o.Ignore())
+            .ForMember(d => d.SiteContent, o => o.Ignore());
+        CreateMap<PortfolioType, PortfolioTypeDto>()
+            .ForMember(d => d.SiteId, o => o.MapFrom(s => s.Site != null ? s.Site.Id : s.SiteId));
+        CreateMap<PortfolioVideo, PortfolioVideoDto>()
+            .ForMember(d => d.PortfolioId, o => o.MapFrom(s => s.Portfolio != null ? s.Portfolio.Id : s.PortfolioId))
+            .ReverseMap()
+            .ForMember(d => d.Portfolio, o => o.MapFrom(s => s.PortfolioId > 0 ? new Portfolio { Id = s.PortfolioId.Value } : null))
+            .ForMember(d => d.PortfolioId, o => o.Ignore());
+        CreateMap<Client, ClientDto>()
+            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.SiteNetwork != null ? s.SiteNetwork.Id : s.SiteNetworkId))
+            .ForMember(d => d.CreatedByName, o => o.MapFrom(s => s.CreatedBy.Client.Name))
+            .ForMember(d => d.Photos, o => o.Ignore())
+            .ForMember(d => d.ParentSite, o => o.Ignore())
+            .ForMember(d => d.CurrentSiteId, o => o.Ignore());
     }
 }

@@ -9,4 +9,7 @@ public class Employee : BaseModel
     public virtual bool IsActive { get; set; }
     /// <summary>Хеш пароля (формат ASP.NET Core Identity PasswordHasher)</summary>
     public virtual string PasswordHash { get; set; }
+    /// <summary>Карточка сотрудника в бэк-офисе</summary>
+    public virtual BackOfficeClient Client { get; set; }
+    public virtual int? ClientId { get; set; }
 }

@@ -9,4 +9,5 @@ public class Photo : BasePhoto
 {
     public virtual EntityType EntityType { get; set; }
     public virtual int? EntityId { get; set; }
+    public virtual string IconLink { get; set; }
 }

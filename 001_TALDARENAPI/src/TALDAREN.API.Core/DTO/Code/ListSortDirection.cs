@@ -1,0 +1,9 @@
+namespace TALDAREN.DTO.Code;
+
+/// <summary>
+///     Направление сортировки под именем, с которым сравнивают контроллеры (sort.SortDirection == ListSortDirection.Ascending)
+/// </summary>
+public static class ListSortDirection
+{
+    public const SortDirection Ascending = SortDirection.Asc;
+}
