@@ -55,6 +55,16 @@ builder.Services.AddScoped<IKendoHelper, KendoHelper>();
 builder.Services.AddScoped<IRedirectionLinkHelper, RedirectionLinkHelper>();
 builder.Services.AddScoped<IPageHelper, PageHelper>();
 builder.Services.AddSingleton<IObmenoCloudFileStorageService, ObmenoCloudFileStorageService>();
+builder.Services.AddScoped<ISiteHelper, SiteHelper>();
+builder.Services.AddScoped<ISiteMapHelper, SiteMapHelper>();
+builder.Services.AddScoped<IPhotoHelper, PhotoHelper>();
+builder.Services.AddScoped<ISiteMapNodeHelper, SiteMapNodeHelper>();
+builder.Services.AddSingleton<ILogHelper, LogHelper>();
+builder.Services.AddScoped<ISemanticCoreHelper, SemanticCoreHelper>();
+builder.Services.AddScoped<IDescriptionPageHelper, DescriptionPageHelper>();
+builder.Services.AddScoped<IRequestFilterHelper, RequestFilterHelper>();
+builder.Services.AddScoped<ITaldarenPipelineStatusHelper, TaldarenPipelineStatusHelper>();
+builder.Services.AddScoped<ITaldarenSeoSubClusterHelper, TaldarenSeoSubClusterHelper>();
 
 // Фоновые службы включаются настройками HostedServices:*
 if (builder.Configuration.GetValue<bool>("HostedServices:PictureService"))

@@ -74,8 +74,45 @@ public static class SessionFactoryBuilder
             }
         };
 
+        // Коллекция сущностей: один-ко-многим, если у элемента есть ссылка на владельца (ключ - её столбец),
+        // иначе многие-ко-многим в таблице из имён обеих сущностей (по алфавиту)
+        mapper.IsOneToMany((member, declared) => declared || GetBackReference(member) != null);
+        mapper.IsManyToMany((member, declared) => declared || (GetElementType(member) != null && GetBackReference(member) == null));
+        mapper.BeforeMapBag += (inspector, member, map) =>
+        {
+            var owner = member.GetContainerEntity(inspector);
+            var element = GetElementType(member.LocalMember);
+            var backReference = GetBackReference(member.LocalMember);
+            if (backReference != null)
+            {
+                map.Key(k => k.Column(backReference.Name + "Id"));
+                map.Inverse(true);
+                return;
+            }
+
+            map.Table(string.Concat(new[] { owner.Name, element.Name }.Order()));
+            map.Key(k => k.Column(owner.Name + "Id"));
+        };
+        mapper.BeforeMapManyToMany += (_, member, map) => map.Column(GetElementType(member.LocalMember).Name + "Id");
+
         var entities = typeof(BaseModel).Assembly.GetExportedTypes()
             .Where(type => type.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);
         return mapper.CompileMappingFor(entities);
+    }
+
+    /// <summary>Тип сущности - элемента коллекции IList&lt;T&gt;, иначе null</summary>
+    private static Type GetElementType(MemberInfo member)
+    {
+        var type = member.GetPropertyOrFieldType();
+        return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>) && typeof(BaseModel).IsAssignableFrom(type.GetGenericArguments()[0])
+            ? type.GetGenericArguments()[0]
+            : null;
+    }
+
+    /// <summary>Ссылка элемента коллекции на сущность-владельца (для один-ко-многим), иначе null</summary>
+    private static PropertyInfo GetBackReference(MemberInfo member)
+    {
+        var element = GetElementType(member);
+        return element?.GetProperties().FirstOrDefault(p => p.PropertyType.IsAssignableFrom(member.ReflectedType) && typeof(BaseModel).IsAssignableFrom(p.PropertyType));
     }
 }

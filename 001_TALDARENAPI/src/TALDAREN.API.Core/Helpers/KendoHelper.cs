@@ -43,10 +43,70 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
         return (list.MapToListOf<TDto>(mapper), total);
     }
 
-    private static IQueryable<T> OrderBy<T>(IQueryable<T> query, SortDescriptor sort, bool thenBy)
+    public async Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(IQueryable<T> query, DataSourceRequest request,
+        Expression<Func<T, T>> selector, IEnumerable<KendoSelectorData> selectorData = null, CancellationToken cancellationToken = default)
+    {
+        request ??= new DataSourceRequest();
+        query = Apply(query, request, selectorData, false, out var filtered);
+        var total = await filtered.CountAsync(cancellationToken);
+
+        var list = await query.Select(selector).ToListAsync(cancellationToken);
+        return (list.MapToListOf<TDto>(mapper), total);
+    }
+
+    public async Task<(List<TResult> data, int total)> ToDataSourceResultAsync<T, TResult>(IQueryable<T> query, DataSourceRequest request,
+        Expression<Func<T, TResult>> selector, IEnumerable<KendoSelectorData> selectorData)
+    {
+        request ??= new DataSourceRequest();
+        query = Apply(query, request, selectorData, false, out var filtered);
+        var total = await filtered.CountAsync();
+
+        return (await query.Select(selector).ToListAsync(), total);
+    }
+
+    public Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(List<T> list, DataSourceRequest request)
+    {
+        var query = Apply(list.AsQueryable(), request ?? new DataSourceRequest(), null, true, out var filtered);
+        return Task.FromResult((query.ToList().MapToListOf<TDto>(mapper), filtered.Count()));
+    }
+
+    public Task<(List<T> data, int total)> ToDataSourceResultAsync<T>(List<T> list, DataSourceRequest request)
+    {
+        var query = Apply(list.AsQueryable(), request ?? new DataSourceRequest(), null, true, out var filtered);
+        return Task.FromResult((query.ToList(), filtered.Count()));
+    }
+
+    /// <summary>Фильтры (их результат - <paramref name="filtered" />, для общего числа записей), сортировки и страница</summary>
+    private static IQueryable<T> Apply<T>(IQueryable<T> query, DataSourceRequest request, IEnumerable<KendoSelectorData> selectorData, bool nullSafe,
+        out IQueryable<T> filtered)
+    {
+        foreach (var filter in request.Filters ?? [])
+        {
+            query = query.Where(CreateFilter<T>(filter, selectorData, nullSafe));
+        }
+
+        filtered = query;
+
+        var sorted = false;
+        foreach (var sort in request.Sorts ?? [])
+        {
+            query = OrderBy(query, sort, sorted, selectorData, nullSafe);
+            sorted = true;
+        }
+
+        if (request.PageSize > 0)
+        {
+            query = query.Skip((Math.Max(request.Page, 1) - 1) * request.PageSize).Take(request.PageSize);
+        }
+
+        return query;
+    }
+
+    private static IQueryable<T> OrderBy<T>(IQueryable<T> query, SortDescriptor sort, bool thenBy,
+        IEnumerable<KendoSelectorData> selectorData = null, bool nullSafe = false)
     {
         var parameter = Expression.Parameter(typeof(T), "e");
-        var member = GetMember(parameter, sort.Member);
+        var member = GetMember(parameter, sort.Member, selectorData, nullSafe);
         var method = (thenBy ? "ThenBy" : "OrderBy") + (sort.SortDirection == SortDirection.Desc ? "Descending" : string.Empty);
 
         var call = Expression.Call(typeof(Queryable), method, [typeof(T), member.Type], query.Expression,
@@ -54,10 +114,11 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
         return query.Provider.CreateQuery<T>(call);
     }
 
-    private static Expression<Func<T, bool>> CreateFilter<T>(FilterDescriptor filter)
+    private static Expression<Func<T, bool>> CreateFilter<T>(FilterDescriptor filter,
+        IEnumerable<KendoSelectorData> selectorData = null, bool nullSafe = false)
     {
         var parameter = Expression.Parameter(typeof(T), "e");
-        var member = GetMember(parameter, filter.Member);
+        var member = GetMember(parameter, filter.Member, selectorData, nullSafe);
         var value = Expression.Constant(ConvertValue(filter.Value, member.Type), member.Type);
         var text = member.Type == typeof(string) ? member : Expression.Call(member, nameof(ToString), Type.EmptyTypes);
 
@@ -84,14 +145,35 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
     private static Expression StringCall(Expression text, string method, object value) =>
         Expression.Call(text, typeof(string).GetMethod(method, [typeof(string)])!, Expression.Constant(ValueText(value) ?? string.Empty));
 
-    private static Expression GetMember(Expression parameter, string path)
+    /// <summary>
+    ///     Путь свойства над параметром; поле выборки - по его выражению из <paramref name="selectorData" />;
+    ///     <paramref name="nullSafe" /> (списки в памяти): пустая ссылка на пути даёт значение по умолчанию
+    /// </summary>
+    private static Expression GetMember(ParameterExpression parameter, string path, IEnumerable<KendoSelectorData> selectorData = null, bool nullSafe = false)
     {
-        return path.Split('.').Aggregate(parameter, (expression, name) =>
+        var selected = selectorData?.FirstOrDefault(s => string.Equals(s.PropertyName, path, StringComparison.OrdinalIgnoreCase));
+        if (selected != null)
+            return new ParameterReplacer(selected.Expression.Parameters[0], parameter).Visit(selected.Expression.Body);
+
+        return path.Split('.').Aggregate((Expression)parameter, (expression, name) =>
         {
             var property = expression.Type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
                            ?? throw new ArgumentException($"Нет свойства {name} у {expression.Type.Name}");
-            return Expression.Property(expression, property);
+            Expression access = Expression.Property(expression, property);
+            if (!nullSafe || expression == parameter || expression.Type.IsValueType)
+                return access;
+
+            var type = access.Type.IsValueType && Nullable.GetUnderlyingType(access.Type) == null
+                ? typeof(Nullable<>).MakeGenericType(access.Type)
+                : access.Type;
+            return Expression.Condition(Expression.Equal(expression, Expression.Constant(null, expression.Type)),
+                Expression.Constant(null, type), Expression.Convert(access, type));
         });
+    }
+
+    private class ParameterReplacer(ParameterExpression from, ParameterExpression to) : ExpressionVisitor
+    {
+        protected override Expression VisitParameter(ParameterExpression node) => node == from ? to : base.VisitParameter(node);
     }
 
     private static string ValueText(object value) => value switch

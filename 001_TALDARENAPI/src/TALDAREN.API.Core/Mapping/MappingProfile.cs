@@ -14,12 +14,12 @@ public class MappingProfile : Profile
 {
     public MappingProfile()
     {
-        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Url либо NameRus
+        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Title, Url, NameRus либо Keywords
         foreach (var type in typeof(BaseModel).Assembly.GetExportedTypes()
                      .Where(t => t.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(t) && !t.IsAbstract))
         {
             var map = CreateMap(type, typeof(SimpleDto));
-            var nameSource = new[] { "Name", "Url", "NameRus" }.FirstOrDefault(name => type.GetProperty(name)?.PropertyType == typeof(string));
+            var nameSource = new[] { "Name", "Title", "Url", "NameRus", "Keywords" }.FirstOrDefault(name => type.GetProperty(name)?.PropertyType == typeof(string));
             if (nameSource != null && nameSource != "Name")
                 map.ForMember(nameof(SimpleDto.Name), o => o.MapFrom(nameSource));
             if (type.GetProperty("Name")?.PropertyType == typeof(string))

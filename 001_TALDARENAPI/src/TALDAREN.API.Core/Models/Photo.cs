@@ -9,4 +9,17 @@ public class Photo : BasePhoto
 {
     public virtual EntityType EntityType { get; set; }
     public virtual int? EntityId { get; set; }
+    public virtual string Alt { get; set; }
+    public virtual string Title { get; set; }
+    public virtual string Comment { get; set; }
+    public virtual string PhotoLink { get; set; }
+    public virtual string IconLink { get; set; }
+    public virtual bool IsMainPhoto { get; set; }
+    public virtual int Sort { get; set; }
+    public virtual Site Site { get; set; }
+    public virtual SiteNetwork SiteNetwork { get; set; }
+    public virtual Employee CreatedBy { get; set; }
+    public virtual int? CreatedById { get; set; }
+    public virtual string CreatedByInitials { get; set; }
+    public virtual DateTime CreatedOn { get; set; }
 }

@@ -7,4 +7,6 @@ public class Portfolio : BaseModel
 {
     public virtual int? SiteId { get; set; }
     public virtual int? SiteNetworkId { get; set; }
+    public virtual string Name { get; set; }
+    public virtual Site Site { get; set; }
 }

@@ -7,4 +7,8 @@ public class Service : BaseModel
 {
     public virtual int? SiteId { get; set; }
     public virtual int? SiteNetworkId { get; set; }
+    public virtual string Name { get; set; }
+    public virtual string Url { get; set; }
+    public virtual Site Site { get; set; }
+    public virtual SiteNetwork SiteNetwork { get; set; }
 }

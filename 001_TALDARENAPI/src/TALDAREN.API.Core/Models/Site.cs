@@ -1,3 +1,6 @@
+using TALDAREN.API.Core.Attributes;
+using TALDAREN.API.Core.Enums;
+
 namespace TALDAREN.API.Core.Models;
 
 /// <summary>
@@ -10,4 +13,42 @@ public class Site : BaseModel
     public virtual int? TownId { get; set; }
     public virtual SiteNetwork SiteNetwork { get; set; }
     public virtual int? SiteNetworkId { get; set; }
+    public virtual Employee CreatedBy { get; set; }
+    public virtual int? CreatedById { get; set; }
+    public virtual DateTime CreatedOn { get; set; }
+    public virtual string Description { get; set; }
+    public virtual string AirportName { get; set; }
+    public virtual string ProjectNameForSite { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string ProjectNameLegal { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string Ages { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string LicenceName { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string Robots { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string SitemapExpressions { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.String)]
+    public virtual string SitemapExclusion { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Address)]
+    public virtual string PhysicalAdress { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Address)]
+    public virtual string LegalAdress { get; set; }
+    public virtual string RequireDetails { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Emails)]
+    public virtual string Email { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Emails)]
+    public virtual string MailWebMaster { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Phone)]
+    public virtual string DefaultPhone { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.Phone)]
+    public virtual string DefaultDeliveryPhone { get; set; }
+    public virtual string YaMetrika { get; set; }
+    public virtual string MetaYandex { get; set; }
+    public virtual string MetaGoogle { get; set; }
+    public virtual string ReCaptchaSiteKey { get; set; }
+    public virtual string ReCaptchaSecretKey { get; set; }
+    [SiteAndSitegroup(SiteAndSitegroupFieldType.DropDownList)]
+    public virtual int? RoistatClassId { get; set; }
 }

@@ -7,7 +7,6 @@ using TALDAREN.API.Core.Repository.Interfaces;
 using TALDAREN.API.Core.Services.Interfaces;
 using TALDAREN.DTO;
 using TALDAREN.DTO.KnowledgeBaseDocument;
-using Common.DTO;
 using Common.Helpers;
 using CALVIREL.Common.Extensions;
 using CALVIREL.Common.Services.Interfaces;

@@ -11,6 +11,8 @@ public class MonitorPagesService : BackgroundService
 {
     private static readonly List<int> SiteNetworks = [1, 2, 3, 4, 5, 9, 10];
     private static readonly SemaphoreSlim Semaphore = new(100);
+    // Сессия NHibernate одна на все задачи и не потокобезопасна: сохранения идут по очереди
+    private static readonly SemaphoreSlim SessionSemaphore = new(1);
     private readonly HttpClient _httpClient;
     private readonly IRepository<Page> _pageRepository;
     private readonly IRepository<Site> _siteRepository;
@@ -61,13 +63,21 @@ public class MonitorPagesService : BackgroundService
                     {
                         var response = await _httpClient.GetAsync(link.url, stoppingToken);
                         
-                        await _monitorPagesRepository.SaveAsync(new MonitorPages()
+                        await SessionSemaphore.WaitAsync(stoppingToken);
+                        try
                         {
-                            Site = link.page.Site,
-                            Page = link.page,
-                            CreatedOn = DateTime.UtcNow,
-                            HttpStatusCode = (int)response.StatusCode,
-                        }, stoppingToken);
+                            await _monitorPagesRepository.SaveAsync(new MonitorPages()
+                            {
+                                Site = link.page.Site,
+                                Page = link.page,
+                                CreatedOn = DateTime.UtcNow,
+                                HttpStatusCode = (int)response.StatusCode,
+                            }, stoppingToken);
+                        }
+                        finally
+                        {
+                            SessionSemaphore.Release();
+                        }
                     }
                     catch (Exception ex)
                     {

@@ -57,7 +57,7 @@ public class TaldarenSeoSubClusterController
         ModelState.Remove("Employee.Name");
         ModelState.Remove("SeoCluster.Name");
 
-        var (isValid, validationErrors) = ValidateModel(ModelState, dto);
+        var (isValid, validationErrors) = ValidateModel<TaldarenSeoSubCluster, TaldarenSeoSubClusterDto>(ModelState, dto);
         if (!isValid)
             return BadRequest(validationErrors);
 

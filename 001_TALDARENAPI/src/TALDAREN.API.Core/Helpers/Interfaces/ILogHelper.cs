@@ -1,0 +1,7 @@
+namespace TALDAREN.API.Core.Helpers.Interfaces;
+
+public interface ILogHelper
+{
+    /// <summary>Файл лога сайтов группы (сети) за дату; null, если лога нет</summary>
+    Task<byte[]> GetLog(int siteGroup, string date);
+}

@@ -1,0 +1,9 @@
+namespace TALDAREN.API.Core.Models;
+
+/// <summary>
+///     Воронка бэк-офиса
+/// </summary>
+public class BackPipeline : BaseModel
+{
+    public virtual string Name { get; set; }
+}
