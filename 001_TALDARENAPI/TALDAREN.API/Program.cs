@@ -65,6 +65,11 @@ builder.Services.AddScoped<IDescriptionPageHelper, DescriptionPageHelper>();
 builder.Services.AddScoped<IRequestFilterHelper, RequestFilterHelper>();
 builder.Services.AddScoped<ITaldarenPipelineStatusHelper, TaldarenPipelineStatusHelper>();
 builder.Services.AddScoped<ITaldarenSeoSubClusterHelper, TaldarenSeoSubClusterHelper>();
+builder.Services.AddSingleton<IMtsCloudFileStorageService, MtsCloudFileStorageService>();
+builder.Services.AddScoped<IFileHelper, FileHelper>();
+builder.Services.AddScoped<ITransportModelPhotoHelper, TransportModelPhotoHelper>();
+builder.Services.AddScoped<ITransportModelHelper, TransportModelHelper>();
+builder.Services.AddScoped<IAutoparkCategoryHelper, AutoparkCategoryHelper>();
 
 // Фоновые службы включаются настройками HostedServices:*
 if (builder.Configuration.GetValue<bool>("HostedServices:PictureService"))

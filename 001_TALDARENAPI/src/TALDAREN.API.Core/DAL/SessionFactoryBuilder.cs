@@ -7,6 +7,7 @@ using NHibernate.Driver;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Tool.hbm2ddl;
 using TALDAREN.API.Core.Models;
+using TALDAREN.Common.Enums;
 using Environment = NHibernate.Cfg.Environment;
 
 namespace TALDAREN.API.Core.DAL;
@@ -74,10 +75,16 @@ public static class SessionFactoryBuilder
             }
         };
 
-        // Коллекция сущностей: один-ко-многим, если у элемента есть ссылка на владельца (ключ - её столбец),
-        // иначе многие-ко-многим в таблице из имён обеих сущностей (по алфавиту)
-        mapper.IsOneToMany((member, declared) => declared || GetBackReference(member) != null);
-        mapper.IsManyToMany((member, declared) => declared || (GetElementType(member) != null && GetBackReference(member) == null));
+        // Не хранятся: свойства без записи и свойства-интерфейсы (Photo.Entity)
+        mapper.IsPersistentProperty((member, declared) => declared || (member is PropertyInfo property
+            && (property.CanWrite || property.DeclaringType!.GetField($"<{property.Name}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+            && !(property.PropertyType.IsInterface && !property.PropertyType.IsGenericType)));
+
+        // Коллекция сущностей: один-ко-многим, если у элемента есть ссылка на владельца (ключ - её столбец), если это фото сущности
+        // (ключ Photo.EntityId при Photo.EntityType сущности, без внешнего ключа) либо если элементы принадлежат владельцу (OwnedCollections);
+        // иначе многие-ко-многим в таблице из имён обеих сущностей (по алфавиту; у двусторонней связи обратна сторона, чьё имя раньше)
+        mapper.IsOneToMany((member, declared) => declared || IsOneToMany(member));
+        mapper.IsManyToMany((member, declared) => declared || (GetElementType(member) != null && !IsOneToMany(member)));
         mapper.BeforeMapBag += (inspector, member, map) =>
         {
             var owner = member.GetContainerEntity(inspector);
@@ -90,8 +97,29 @@ public static class SessionFactoryBuilder
                 return;
             }
 
+            if (element == typeof(Photo) && Enum.TryParse<EntityType>(owner.Name, out var entityType))
+            {
+                map.Key(k =>
+                {
+                    k.Column(nameof(Photo.EntityId));
+                    k.ForeignKey("none");
+                });
+                map.Where($"{nameof(Photo.EntityType)} = {(int)entityType}");
+                map.Inverse(true);
+                return;
+            }
+
+            if (OwnedCollections.Contains((owner, member.LocalMember.Name)))
+            {
+                map.Key(k => k.Column(owner.Name + "Id"));
+                map.Cascade(Cascade.All | Cascade.DeleteOrphans);
+                return;
+            }
+
             map.Table(string.Concat(new[] { owner.Name, element.Name }.Order()));
             map.Key(k => k.Column(owner.Name + "Id"));
+            var otherSide = element.GetProperties().Any(p => GetElementType(p) == owner);
+            map.Inverse(otherSide && string.CompareOrdinal(owner.Name, element.Name) < 0);
         };
         mapper.BeforeMapManyToMany += (_, member, map) => map.Column(GetElementType(member.LocalMember).Name + "Id");
 
@@ -99,6 +127,12 @@ public static class SessionFactoryBuilder
             .Where(type => type.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);
         return mapper.CompileMappingFor(entities);
     }
+
+    /// <summary>Коллекции, чьи элементы создаются и удаляются вместе с владельцем (ключ - {Владелец}Id в таблице элемента)</summary>
+    private static readonly HashSet<(Type, string)> OwnedCollections = [(typeof(AutoparkCategory), nameof(AutoparkCategory.Clusters))];
+
+    private static bool IsOneToMany(MemberInfo member) =>
+        GetBackReference(member) != null || GetElementType(member) == typeof(Photo) || OwnedCollections.Contains((member.ReflectedType, member.Name));
 
     /// <summary>Тип сущности - элемента коллекции IList&lt;T&gt;, иначе null</summary>
     private static Type GetElementType(MemberInfo member)

@@ -61,5 +61,78 @@ public class PhotoDto : BasePhotoDto
 
     public DateTime CreatedOn { get; set; }
 
-    public SimpleDto Type { get; set; }
+    /// <summary>Тип фото транспорта (TransportModelPhoto.Type)</summary>
+    public int Type { get; set; }
+}
+
+public class PhotoFilterDto : BaseFilterDto
+{
+    public EntityType EntityType { get; set; }
+
+    public int? EntityId { get; set; }
+
+    public int? SiteId { get; set; }
+
+    public List<int> SiteIds { get; set; }
+
+    public int? SiteNetworkId { get; set; }
+
+    public List<int> SiteNetworkIds { get; set; }
+}
+
+/// <summary>
+///     Перестановка фото: фото <see cref="PhotoId" /> встаёт на место <see cref="NewSort" />, стоявшее там - на <see cref="OldSort" />
+/// </summary>
+public class UpdateSortRequestDto
+{
+    public int PhotoId { get; set; }
+
+    public int OldSort { get; set; }
+
+    public int NewSort { get; set; }
+
+    public bool IsTransportModel { get; set; }
+}
+
+/// <summary>
+///     Конвертированное фото (адаптив) с его разрешением
+/// </summary>
+public class ConvertedPhotoDto : BaseDto
+{
+    public int? PhotoId { get; set; }
+
+    public string Name { get; set; }
+
+    public int? ResolutionId { get; set; }
+
+    public int? Width { get; set; }
+
+    public int? Height { get; set; }
+
+    public PhotoTypes? PhotoType { get; set; }
+}
+
+public class AdaptivePropertiesRequestDto
+{
+    public EntityType EntityType { get; set; }
+
+    public List<int> PhotoIds { get; set; } = new();
+}
+
+/// <summary>
+///     Запрос картинки: файл сущности либо (при <see cref="Width" /> больше 0) его конвертированное фото этой ширины
+/// </summary>
+public class PhotoRequestDto
+{
+    public string Name { get; set; }
+
+    public EntityType EntityType { get; set; }
+
+    public int EntityId { get; set; }
+
+    public int Width { get; set; }
+}
+
+public class TransportModelPhotoDto : PhotoDto
+{
 }

@@ -51,7 +51,33 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
         var total = await filtered.CountAsync(cancellationToken);
 
         var list = await query.Select(selector).ToListAsync(cancellationToken);
+        await LoadSelectedMembers(filtered, list, selectorData, cancellationToken);
         return (list.MapToListOf<TDto>(mapper), total);
+    }
+
+    /// <summary>
+    ///     Поля выборки, заданные выражением сущность - сущность (например, коллекция): выбираются отдельным запросом
+    ///     для записей страницы и переносятся в них по Id
+    /// </summary>
+    private static async Task LoadSelectedMembers<T>(IQueryable<T> query, List<T> list, IEnumerable<KendoSelectorData> selectorData, CancellationToken cancellationToken)
+    {
+        var idProperty = typeof(T).GetProperty("Id");
+        foreach (var loader in (selectorData ?? []).Where(s => s.Expression is Expression<Func<T, T>>))
+        {
+            var property = typeof(T).GetProperty(loader.PropertyName)!;
+            var ids = list.Select(e => (int)idProperty!.GetValue(e)!).ToList();
+            var parameter = Expression.Parameter(typeof(T), "e");
+            var inPage = Expression.Lambda<Func<T, bool>>(
+                Expression.Call(typeof(Enumerable), nameof(Enumerable.Contains), [typeof(int)], Expression.Constant(ids), Expression.Property(parameter, idProperty!)), parameter);
+
+            var loaded = (await query.Where(inPage).Select((Expression<Func<T, T>>)loader.Expression).ToListAsync(cancellationToken))
+                .ToDictionary(e => (int)idProperty!.GetValue(e)!);
+            foreach (var item in list)
+            {
+                if (loaded.TryGetValue((int)idProperty!.GetValue(item)!, out var source))
+                    property.SetValue(item, property.GetValue(source));
+            }
+        }
     }
 
     public async Task<(List<TResult> data, int total)> ToDataSourceResultAsync<T, TResult>(IQueryable<T> query, DataSourceRequest request,
@@ -151,7 +177,7 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
     /// </summary>
     private static Expression GetMember(ParameterExpression parameter, string path, IEnumerable<KendoSelectorData> selectorData = null, bool nullSafe = false)
     {
-        var selected = selectorData?.FirstOrDefault(s => string.Equals(s.PropertyName, path, StringComparison.OrdinalIgnoreCase));
+        var selected = selectorData?.FirstOrDefault(s => string.Equals(s.PropertyName, path, StringComparison.OrdinalIgnoreCase) && s.Expression.ReturnType != parameter.Type);
         if (selected != null)
             return new ParameterReplacer(selected.Expression.Parameters[0], parameter).Visit(selected.Expression.Body);
 

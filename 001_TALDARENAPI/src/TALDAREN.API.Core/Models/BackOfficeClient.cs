@@ -1,9 +1,11 @@
+using TALDAREN.API.Core.Interfaces;
+
 namespace TALDAREN.API.Core.Models;
 
 /// <summary>
 ///     Клиент (контрагент) бэк-офиса, к которому привязан сотрудник
 /// </summary>
-public class BackOfficeClient : BaseModel
+public class BackOfficeClient : BaseModel, IHasPhotos
 {
     public virtual string Name { get; set; }
 

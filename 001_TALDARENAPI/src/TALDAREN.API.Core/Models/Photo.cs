@@ -1,3 +1,4 @@
+using TALDAREN.API.Core.Interfaces;
 using TALDAREN.Common.Enums;
 
 namespace TALDAREN.API.Core.Models;
@@ -22,4 +23,7 @@ public class Photo : BasePhoto
     public virtual int? CreatedById { get; set; }
     public virtual string CreatedByInitials { get; set; }
     public virtual DateTime CreatedOn { get; set; }
+
+    /// <summary>Сущность фото (по EntityType и EntityId); не хранится</summary>
+    public virtual IHasPhotos Entity { get; set; }
 }

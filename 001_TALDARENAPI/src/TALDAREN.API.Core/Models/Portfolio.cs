@@ -1,9 +1,11 @@
+using TALDAREN.API.Core.Interfaces;
+
 namespace TALDAREN.API.Core.Models;
 
 /// <summary>
 ///     Кейс
 /// </summary>
-public class Portfolio : BaseModel
+public class Portfolio : BaseModel, IHasPhotos
 {
     public virtual int? SiteId { get; set; }
     public virtual int? SiteNetworkId { get; set; }

@@ -1,3 +1,4 @@
+using TALDAREN.API.Core.Interfaces;
 using TALDAREN.API.Core.Attributes;
 using TALDAREN.API.Core.Enums;
 
@@ -6,7 +7,7 @@ namespace TALDAREN.API.Core.Models;
 /// <summary>
 ///     Сайт
 /// </summary>
-public class Site : BaseModel
+public class Site : BaseModel, IHasPhotos
 {
     public virtual string Url { get; set; }
     public virtual Town Town { get; set; }

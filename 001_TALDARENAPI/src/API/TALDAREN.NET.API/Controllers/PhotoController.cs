@@ -1,10 +1,8 @@
 using AutoMapper;
-using TALDAREN.API.Core.Constants;
 using TALDAREN.API.Core.Helpers.Interfaces;
 using TALDAREN.API.Core.Models;
 using TALDAREN.API.Core.Repository.Interfaces;
 using TALDAREN.API.Core.Services.Interfaces;
-using TALDAREN.Common.Constants;
 using TALDAREN.Common.Enums;
 using TALDAREN.Common.Helpers;
 using TALDAREN.DTO;
@@ -13,7 +11,6 @@ using Microsoft.AspNetCore.Mvc;
 using NHibernate.Linq;
 using CALVIREL.Common.Services.Interfaces;
 using TALDAREN.DTO.Code;
-using TALDAREN.DTO.Code.NHibernate;
 using TALDAREN.API.Core.Extensions;
 using TALDAREN.API.Core.Interfaces;
 using TALDAREN.API.Core.Attributes;

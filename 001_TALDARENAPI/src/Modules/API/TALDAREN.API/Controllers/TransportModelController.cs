@@ -7,21 +7,15 @@ using TALDAREN.API.Core.Models;
 using TALDAREN.API.Core.Repository.Interfaces;
 using TALDAREN.API.Core.Services.Interfaces;
 using TALDAREN.Common;
-using TALDAREN.Common.Entity;
 using TALDAREN.Common.Extensions;
-using TALDAREN.Common.Helpers;
-using TALDAREN.Common.Services.Interfaces;
-using TALDAREN.Database;
 using TALDAREN.DTO;
 using TALDAREN.DTO.Code;
-using Common.Extensions;
 using Common.Helpers;
 using CALVIREL.Common.Extensions;
 using CALVIREL.Common.Services.Interfaces;
 using Microsoft.AspNetCore.Mvc;
 using NHibernate.Linq;
 using Site = TALDAREN.API.Core.Models.Site;
-using TALDAREN.Common.Entity.ViewModels;
 using TALDAREN.Common.Enums;
 
 namespace TALDAREN.API.Controllers

@@ -1,0 +1,8 @@
+using TALDAREN.API.Core.Models;
+using TALDAREN.DTO;
+
+namespace TALDAREN.API.Core.Helpers.Interfaces;
+
+public interface ITransportModelPhotoHelper : IFilterHelper<TransportModelPhoto, TransportModelFilterDto>
+{
+}
