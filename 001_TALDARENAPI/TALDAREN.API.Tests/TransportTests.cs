@@ -18,12 +18,14 @@ public class TransportTests(ApiFactory api)
         var backModel = new BackTransportModel
         {
             Name = ApiFactory.Unique("Yutong "), NumPlaces = 50, TransportType = backType,
-            TransportManufacturer = new BackTransportManufacturer { Name = "Yutong" }, ClusterTransport = new BackClusterTransportVehicle { Name = "Большие" }
+            TransportManufacturer = new BackTransportManufacturer { Name = "Yutong" },
+            ClusterTransport = new BackClusterTransportVehicle { Name = "Большие", VehicleType = backType, ComfortClass = new BackTransportComfortClass { Name = "Комфорт" }, NumPlacesMin = 30, NumPlacesMax = 50 }
         };
         var network = new SiteNetwork { Name = ApiFactory.Unique("Сеть ") };
         var site = new Site { Url = ApiFactory.Unique("bus-") + ".example", SiteNetwork = network };
         var service = new Service { Name = "Аренда", Url = "rent", Site = site };
-        api.Save(backType, new TransportType { Name = backType.Name }, backModel.TransportManufacturer, backModel.ClusterTransport, backModel, network, site, service);
+        api.Save(backType, new TransportType { Name = backType.Name }, backModel.TransportManufacturer, backModel.ClusterTransport.ComfortClass, backModel.ClusterTransport, backModel,
+            network, site, service);
         var client = api.CreateClient("transport");
         var url = ApiFactory.Unique("yutong-");
 
@@ -50,6 +52,9 @@ public class TransportTests(ApiFactory api)
         Assert.Empty((await ApiFactory.GetData(await client.GetAsync($"api/TransportModel/TransportModelsByServiceId?siteId={site.Id}&serviceId={service.Id}"))).EnumerateArray());
         await client.GetAsync($"api/TransportModel/ToggleTransportToService?serviceId={service.Id}&transportModelId={modelId}");
         Assert.Equal([backModel.Name], Names(await ApiFactory.GetData(await client.GetAsync($"api/TransportModel/TransportModelsByServiceUrl?siteId={site.Id}&url=RENT"))));
+
+        client.DefaultRequestHeaders.Add("text", backType.Name);
+        Assert.Equal([$"{backType.Name} Комфорт (30-50)"], Names(await ApiFactory.GetData(await client.GetAsync("api/TransportModel/GetClusterTransportName"))));
 
         var filtered = (await ApiFactory.GetData(await client.PostAsJsonAsync("api/TransportModel/Filtered", new { siteIds = new[] { site.Id } }))).EnumerateArray().Single();
         Assert.True(filtered.GetProperty("isVisibleInSite").GetBoolean());

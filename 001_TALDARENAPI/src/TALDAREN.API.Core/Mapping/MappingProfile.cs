@@ -14,9 +14,10 @@ public class MappingProfile : Profile
 {
     public MappingProfile()
     {
-        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Title, Url, NameRus либо Keywords
+        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Title, Url, NameRus либо Keywords (кластер транспорта - в TransportMappingProfile)
         foreach (var type in typeof(BaseModel).Assembly.GetExportedTypes()
-                     .Where(t => t.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(t) && !t.IsAbstract))
+                     .Where(t => t.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(t) && !t.IsAbstract)
+                     .Except([typeof(BackClusterTransportVehicle)]))
         {
             var map = CreateMap(type, typeof(SimpleDto));
             var nameSource = new[] { "Name", "Title", "Url", "NameRus", "Keywords" }.FirstOrDefault(name => type.GetProperty(name)?.PropertyType == typeof(string));

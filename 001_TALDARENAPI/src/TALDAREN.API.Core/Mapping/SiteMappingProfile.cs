@@ -26,6 +26,12 @@ public class SiteMappingProfile : Profile
             .ForMember(d => d.Town, o => o.Ignore())
             .ForMember(d => d.SiteNetwork, o => o.Ignore())
             .ForMember(d => d.CreatedBy, o => o.Ignore());
+        // Сеть как содержимое сайта: она сама - своя сеть
+        CreateMap<SiteNetwork, SiteContentDto>()
+            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id))
+            .ForMember(d => d.SiteNetworkName, o => o.MapFrom(s => s.Name))
+            .ForMember(d => d.Photos, o => o.Ignore())
+            .Include<SiteNetwork, SiteNetworkDto>();
         CreateMap<SiteNetwork, SiteNetworkDto>();
 
         // Родитель пункта меню - без его дочерних пунктов (без циклов)

@@ -27,6 +27,15 @@ public class TransportMappingProfile : Profile
             .ForMember(d => d.IsShowNumPlaces, o => o.MapFrom(s => s.IsShowNumPlacesEnum == YesNo.Yes))
             .ForMember(d => d.Photos, o => o.Ignore());
 
+        // Кластер транспорта в списках: тип, класс комфорта и число мест
+        CreateMap<BackClusterTransportVehicle, SimpleDto>()
+            .ForMember(d => d.Name, o => o.MapFrom(s => string.Join(" ", new[]
+            {
+                s.VehicleType != null ? s.VehicleType.Name : null,
+                s.ComfortClass != null ? s.ComfortClass.Name : null,
+                $"({s.NumPlacesMin}-{s.NumPlacesMax})"
+            }.Where(p => !string.IsNullOrEmpty(p)))));
+
         CreateMap<TransportModelSiteData, TransportModelSiteDataDto>();
         CreateMap<TransportModelSiteDataDto, TransportModelSiteData>()
             .ForMember(d => d.Site, o => o.MapFrom(s => s.SiteId > 0 ? new Site { Id = s.SiteId.Value } : null))
@@ -41,15 +50,6 @@ public class TransportMappingProfile : Profile
             .ForMember(d => d.Site, o => o.Ignore())
             .ForMember(d => d.SiteNetwork, o => o.Ignore())
             .ForMember(d => d.CreatedBy, o => o.Ignore());
-
-        CreateMap<SiteNetwork, SiteContentDto>()
-            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id))
-            .ForMember(d => d.SiteNetworkName, o => o.MapFrom(s => s.Name))
-            .ForMember(d => d.Photos, o => o.Ignore());
-        CreateMap<SiteNetwork, SiteNetworkDto>()
-            .ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id))
-            .ForMember(d => d.SiteNetworkName, o => o.MapFrom(s => s.Name))
-            .ForMember(d => d.Photos, o => o.Ignore());
 
         CreateMap<AutoparkCategory, AutoparkCategoryDto>()
             .ForMember(d => d.Clusters, o => o.MapFrom(s => s.Clusters.Where(c => c.ClusterId != null).Select(c => c.ClusterId.Value)));

@@ -8,7 +8,10 @@ public interface IKendoHelper
     /// <summary>Фильтрует, сортирует и постранично выбирает записи для грида; возвращает страницу в <typeparamref name="TDto" /> и общее число записей</summary>
     Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(IQueryable<T> query, DataSourceRequest request);
 
-    /// <summary>То же, страница выбирается выражением <paramref name="selector" /> (только нужные поля) и отображается в <typeparamref name="TDto" /></summary>
+    /// <summary>
+    ///     То же, страница выбирается выражением <paramref name="selector" /> (только нужные поля) и отображается в <typeparamref name="TDto" />;
+    ///     поле <paramref name="selectorData" /> с выражением сущность - сущность (коллекция) выбирается для страницы отдельным запросом
+    /// </summary>
     Task<(List<TDto> data, int total)> ToDataSourceResultAsync<T, TDto>(IQueryable<T> query, DataSourceRequest request, Expression<Func<T, T>> selector,
         IEnumerable<KendoSelectorData> selectorData = null, CancellationToken cancellationToken = default);
 

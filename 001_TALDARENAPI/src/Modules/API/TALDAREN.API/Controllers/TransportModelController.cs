@@ -605,7 +605,6 @@ namespace TALDAREN.API.Controllers
             var entities = await _backClusterTransportVehicleRepository.Query()
                 .Where(m => m.VehicleTypeId != null)
                 .OrderBy(o=> o.Id)
-                .Distinct()
                 .Select(e => new BackClusterTransportVehicle
             {
                 Id = e.Id,
