@@ -66,8 +66,8 @@ public class TransportTests(ApiFactory api)
     {
         var network = new SiteNetwork { Name = ApiFactory.Unique("Сеть ") };
         var site = new Site { Url = ApiFactory.Unique("park-") + ".example", SiteNetwork = network };
-        api.Save(network, site,
-            new AutoparkCategory { Name = "Автобусы сети", Url = "buses", SiteNetwork = network, IsVisible = true, SortId = 2 },
+        var buses = new AutoparkCategory { Name = "Автобусы сети", Url = "buses", SiteNetwork = network, IsVisible = true, SortId = 2 };
+        api.Save(network, site, buses,
             new AutoparkCategory { Name = "Минивэны сети", Url = "vans", SiteNetwork = network, IsVisible = true, SortId = 3 },
             new AutoparkCategory { Name = "Минивэны сайта", Url = "vans", Site = site, SiteNetwork = network, IsVisible = false },
             new AutoparkCategory { Name = "Лимузины", Url = "limo", SiteNetwork = network, IsVisible = false });
@@ -79,6 +79,10 @@ public class TransportTests(ApiFactory api)
 
         // the site's own categories override the network's with the same address; hidden ones are left out
         Assert.Equal(["Микроавтобусы", "Автобусы сети"], Names(await ApiFactory.GetData(await client.GetAsync($"api/AutoparkCategory/BySite/{site.Id}"))));
+
+        // a back office cluster attached to the network's category
+        await ApiFactory.GetData(await client.GetAsync($"api/AutoparkCategory/ToggleClasterToCategory?categoryId={buses.Id}&clusterId=77"));
+        Assert.Equal([77], (await ApiFactory.GetData(await client.GetAsync($"api/AutoparkCategory/ClustersById?categoryId={buses.Id}"))).EnumerateArray().Select(c => c.GetProperty("clusterId").GetInt32()));
     }
 
     private static List<string> Names(JsonElement data) => data.EnumerateArray().Select(e => e.GetProperty("name").GetString()).ToList();

@@ -51,6 +51,8 @@ public static class SessionFactoryBuilder
         var mapper = new ConventionModelMapper();
         mapper.IsEntity((type, _) => typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);
         mapper.IsRootEntity((type, _) => type.BaseType != null && (type.BaseType == typeof(BaseModel) || type.BaseType.IsAbstract));
+        // Ключ - только Id (не {Класс}Id: Cluster.ClusterId - ссылка на кластер бэк-офиса)
+        mapper.IsPersistentId((member, declared) => declared || member.Name == nameof(BaseModel.Id));
 
         mapper.BeforeMapClass += (_, type, map) =>
         {
