@@ -63,9 +63,6 @@ public class SitemapRemoteHelper(
             Visible = true
         });
 
-        if (parent is { HasChildren: false })
-            parent.HasChildren = true;
-
         return true;
     }
 }
