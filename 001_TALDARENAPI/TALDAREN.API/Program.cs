@@ -66,6 +66,20 @@ builder.Services.AddScoped<IClientHelper, ClientHelper>();
 builder.Services.AddScoped<ISiteHelper, SiteHelper>();
 builder.Services.AddScoped<ISitemapRemoteHelper, SitemapRemoteHelper>();
 builder.Services.AddSingleton<IMtsCloudFileStorageService, MtsCloudFileStorageService>();
+// Сайты, карта сайта, логи, SEO, описания страниц, фото и файлы, модели транспорта
+builder.Services.AddScoped<ISiteMapHelper, SiteMapHelper>();
+builder.Services.AddScoped<IPhotoHelper, PhotoHelper>();
+builder.Services.AddScoped<ISiteMapNodeHelper, SiteMapNodeHelper>();
+builder.Services.AddSingleton<ILogHelper, LogHelper>();
+builder.Services.AddScoped<ISemanticCoreHelper, SemanticCoreHelper>();
+builder.Services.AddScoped<IDescriptionPageHelper, DescriptionPageHelper>();
+builder.Services.AddScoped<IRequestFilterHelper, RequestFilterHelper>();
+builder.Services.AddScoped<ITaldarenPipelineStatusHelper, TaldarenPipelineStatusHelper>();
+builder.Services.AddScoped<ITaldarenSeoSubClusterHelper, TaldarenSeoSubClusterHelper>();
+builder.Services.AddScoped<IFileHelper, FileHelper>();
+builder.Services.AddScoped<ITransportModelPhotoHelper, TransportModelPhotoHelper>();
+builder.Services.AddScoped<ITransportModelHelper, TransportModelHelper>();
+builder.Services.AddScoped<IAutoparkCategoryHelper, AutoparkCategoryHelper>();
 
 // Фоновые службы включаются настройками HostedServices:*
 if (builder.Configuration.GetValue<bool>("HostedServices:PictureService"))

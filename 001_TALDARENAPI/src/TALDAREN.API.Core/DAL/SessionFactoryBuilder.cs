@@ -6,8 +6,8 @@ using NHibernate.Dialect;
 using NHibernate.Driver;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Tool.hbm2ddl;
-using TALDAREN.Common.Enums;
 using TALDAREN.API.Core.Models;
+using TALDAREN.Common.Enums;
 using Environment = NHibernate.Cfg.Environment;
 
 namespace TALDAREN.API.Core.DAL;
@@ -51,6 +51,8 @@ public static class SessionFactoryBuilder
         var mapper = new ConventionModelMapper();
         mapper.IsEntity((type, _) => typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);
         mapper.IsRootEntity((type, _) => type.BaseType != null && (type.BaseType == typeof(BaseModel) || type.BaseType.IsAbstract));
+        // Ключ - только Id (не {Класс}Id: Cluster.ClusterId - ссылка на кластер бэк-офиса)
+        mapper.IsPersistentId((member, declared) => declared || member.Name == nameof(BaseModel.Id));
 
         mapper.BeforeMapClass += (_, type, map) =>
         {
@@ -75,21 +77,58 @@ public static class SessionFactoryBuilder
             }
         };
 
-        // Коллекция сущности: обратная сторона ссылки элемента на владельца (XId), либо фото владельца (Photo.EntityId и EntityType)
+        // Не хранятся: свойства без записи и свойства-интерфейсы (Photo.Entity)
+        mapper.IsPersistentProperty((member, declared) => declared || (member is PropertyInfo property
+            && (property.CanWrite || property.DeclaringType!.GetField($"<{property.Name}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+            && !(property.PropertyType.IsInterface && !property.PropertyType.IsGenericType)));
+
+        // Коллекция сущностей: один-ко-многим, если у элемента есть ссылка на владельца (ключ - её столбец, без внешнего ключа), если это фото сущности
+        // (ключ Photo.EntityId при Photo.EntityType сущности, без внешнего ключа) либо если элементы принадлежат владельцу (OwnedCollections);
+        // иначе многие-ко-многим в таблице из имён обеих сущностей (по алфавиту; у двусторонней связи обратна сторона, чьё имя раньше)
+        mapper.IsOneToMany((member, declared) => declared || IsOneToMany(member));
+        mapper.IsManyToMany((member, declared) => declared || (GetElementType(member) != null && !IsOneToMany(member)));
         mapper.BeforeMapBag += (inspector, member, map) =>
         {
-            var container = member.GetContainerEntity(inspector);
-            var element = member.LocalMember.GetPropertyOrFieldType().DetermineCollectionElementType();
-            var reference = element.GetProperties().FirstOrDefault(p => typeof(BaseModel).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsAssignableFrom(container));
-            map.Inverse(true);
-            if (reference != null)
-                map.Key(k => { k.Column(reference.Name + "Id"); k.ForeignKey("none"); });
-            else if (element == typeof(Photo) && Enum.TryParse<EntityType>(container.Name, out var entityType))
+            var owner = member.GetContainerEntity(inspector);
+            var element = GetElementType(member.LocalMember);
+            var backReference = GetBackReference(member.LocalMember);
+            if (backReference != null)
             {
-                map.Key(k => { k.Column(nameof(Photo.EntityId)); k.ForeignKey("none"); });
-                map.Where($"{nameof(Photo.EntityType)} = {(int)entityType}");
+                map.Key(k =>
+                {
+                    k.Column(backReference.Name + "Id");
+                    k.ForeignKey("none");
+                });
+                map.Inverse(true);
+                return;
             }
+
+            if (element == typeof(Photo) && Enum.TryParse<EntityType>(owner.Name, out var entityType))
+            {
+                map.Key(k =>
+                {
+                    k.Column(nameof(Photo.EntityId));
+                    k.ForeignKey("none");
+                });
+                map.Where($"{nameof(Photo.EntityType)} = {(int)entityType}");
+                map.Inverse(true);
+                return;
+            }
+
+            if (OwnedCollections.Contains((owner, member.LocalMember.Name)))
+            {
+                map.Key(k => k.Column(owner.Name + "Id"));
+                map.Cascade(Cascade.All | Cascade.DeleteOrphans);
+                return;
+            }
+
+            map.Table(string.Concat(new[] { owner.Name, element.Name }.Order()));
+            map.Key(k => k.Column(owner.Name + "Id"));
+            var otherSide = element.GetProperties().Any(p => GetElementType(p) == owner);
+            map.Inverse(otherSide && string.CompareOrdinal(owner.Name, element.Name) < 0);
         };
+        mapper.BeforeMapManyToMany += (_, member, map) => map.Column(GetElementType(member.LocalMember).Name + "Id");
+
         // Тип кейсов - страница: своя таблица со ссылкой PageId на Page
         mapper.IsTablePerClass((type, declared) => declared || type == typeof(PortfolioType));
         mapper.JoinedSubclass<PortfolioType>(map =>
@@ -101,5 +140,27 @@ public static class SessionFactoryBuilder
         var entities = typeof(BaseModel).Assembly.GetExportedTypes()
             .Where(type => type.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(type) && !type.IsAbstract);
         return mapper.CompileMappingFor(entities);
+    }
+
+    /// <summary>Коллекции, чьи элементы создаются и удаляются вместе с владельцем (ключ - {Владелец}Id в таблице элемента)</summary>
+    private static readonly HashSet<(Type, string)> OwnedCollections = [(typeof(AutoparkCategory), nameof(AutoparkCategory.Clusters))];
+
+    private static bool IsOneToMany(MemberInfo member) =>
+        GetBackReference(member) != null || GetElementType(member) == typeof(Photo) || OwnedCollections.Contains((member.ReflectedType, member.Name));
+
+    /// <summary>Тип сущности - элемента коллекции IList&lt;T&gt;, иначе null</summary>
+    private static Type GetElementType(MemberInfo member)
+    {
+        var type = member.GetPropertyOrFieldType();
+        return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>) && typeof(BaseModel).IsAssignableFrom(type.GetGenericArguments()[0])
+            ? type.GetGenericArguments()[0]
+            : null;
+    }
+
+    /// <summary>Ссылка элемента коллекции на сущность-владельца (для один-ко-многим), иначе null</summary>
+    private static PropertyInfo GetBackReference(MemberInfo member)
+    {
+        var element = GetElementType(member);
+        return element?.GetProperties().FirstOrDefault(p => p.PropertyType.IsAssignableFrom(member.ReflectedType) && typeof(BaseModel).IsAssignableFrom(p.PropertyType));
     }
 }

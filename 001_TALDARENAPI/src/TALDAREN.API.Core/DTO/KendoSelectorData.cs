@@ -3,12 +3,12 @@ using System.Linq.Expressions;
 namespace TALDAREN.DTO;
 
 /// <summary>
-///     Дополнительная выборка для грида: свойство <see cref="PropertyName" /> выбранных записей заполняется выборкой
-///     <see cref="Selector" /> (T => new T { Id, Свойство = ... }), выполненной отдельным запросом по Id записей страницы
+///     Поле выборки грида и выражение над сущностью, по которому оно сортируется и фильтруется; выражение сущность - сущность
+///     (T => new T { Id, Свойство = ... }) заполняет свойство <see cref="PropertyName" /> записей страницы отдельным запросом по их Id
 /// </summary>
-public class KendoSelectorData(string propertyName, LambdaExpression selector)
+public class KendoSelectorData(string propertyName, LambdaExpression expression)
 {
     public string PropertyName { get; } = propertyName;
 
-    public LambdaExpression Selector { get; } = selector;
+    public LambdaExpression Expression { get; } = expression;
 }

@@ -14,12 +14,13 @@ public class MappingProfile : Profile
 {
     public MappingProfile()
     {
-        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Url либо NameRus
+        // Справочники для выпадающих списков (ForList): Name сущности, иначе её Title, Url, NameRus либо Keywords (кластер транспорта - в TransportMappingProfile)
         foreach (var type in typeof(BaseModel).Assembly.GetExportedTypes()
-                     .Where(t => t.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(t) && !t.IsAbstract))
+                     .Where(t => t.Namespace == typeof(BaseModel).Namespace && typeof(BaseModel).IsAssignableFrom(t) && !t.IsAbstract)
+                     .Except([typeof(BackClusterTransportVehicle)]))
         {
             var map = CreateMap(type, typeof(SimpleDto));
-            var nameSource = new[] { "Name", "Url", "NameRus" }.FirstOrDefault(name => type.GetProperty(name)?.PropertyType == typeof(string));
+            var nameSource = new[] { "Name", "Title", "Url", "NameRus", "Keywords" }.FirstOrDefault(name => type.GetProperty(name)?.PropertyType == typeof(string));
             if (nameSource != null && nameSource != "Name")
                 map.ForMember(nameof(SimpleDto.Name), o => o.MapFrom(nameSource));
             if (type.GetProperty("Name")?.PropertyType == typeof(string))
@@ -47,11 +48,7 @@ public class MappingProfile : Profile
             .ForMember(d => d.Site, o => o.MapFrom(s => s.SiteId > 0 ? new Site { Id = s.SiteId.Value } : null))
             .ForMember(d => d.SiteNetwork, o => o.MapFrom(s => s.SiteNetworkId > 0 ? new SiteNetwork { Id = s.SiteNetworkId.Value } : null));
 
-        // Кейсы, типы кейсов, видео кейсов, клиенты; ссылки берутся из загруженной сущности либо из её столбца XId
-        CreateMap<Site, SiteContentDto>();
-        CreateMap<SiteNetwork, SiteContentDto>().ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id));
-        CreateMap<SiteNetwork, SiteNetworkDto>().ForMember(d => d.SiteNetworkId, o => o.MapFrom(s => s.Id));
-        CreateMap<Photo, PhotoDto>();
+        // Кейсы, типы кейсов, видео кейсов, клиенты (сайты, сети и фото - в SiteMappingProfile и PhotoMappingProfile); ссылки берутся из загруженной сущности либо из её столбца XId
         CreateMap<Portfolio, PortfolioViewDto>()
             .ForMember(d => d.IsPreventNavigationToPageEnum, o => o.MapFrom(s => s.IsPreventNavigationToPage ? YesNo.Yes : YesNo.No))
             .ForMember(d => d.IsUseInBreadCrumbFormationEnum, o => o.MapFrom(s => s.IsUseInBreadCrumbFormation ? YesNo.Yes : YesNo.No))

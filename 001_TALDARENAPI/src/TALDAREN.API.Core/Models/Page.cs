@@ -1,3 +1,5 @@
+using TALDAREN.Common.Enums;
+
 namespace TALDAREN.API.Core.Models;
 
 /// <summary>
@@ -9,6 +11,8 @@ public class Page : BaseModel
     public virtual Site Site { get; set; }
     public virtual int? SiteId { get; set; }
     public virtual string Name { get; set; }
+    public virtual PageType PageType { get; set; }
+    public virtual string EntityUrl { get; set; }
     public virtual string HOne { get; set; }
     public virtual string PageTitle { get; set; }
     public virtual string PageDescription { get; set; }
@@ -19,4 +23,7 @@ public class Page : BaseModel
     public virtual Employee CreatedBy { get; set; }
     public virtual int? CreatedById { get; set; }
     public virtual DateTime CreatedOn { get; set; }
+
+    /// <summary>Адрес страницы на сайте, который заполняют отчёты</summary>
+    public virtual string UrlName { get; set; }
 }

@@ -1,3 +1,4 @@
+using TALDAREN.API.Core.Interfaces;
 using TALDAREN.Common.Enums;
 
 namespace TALDAREN.API.Core.Models;
@@ -9,5 +10,20 @@ public class Photo : BasePhoto
 {
     public virtual EntityType EntityType { get; set; }
     public virtual int? EntityId { get; set; }
+    public virtual string Alt { get; set; }
+    public virtual string Title { get; set; }
+    public virtual string Comment { get; set; }
+    public virtual string PhotoLink { get; set; }
     public virtual string IconLink { get; set; }
+    public virtual bool IsMainPhoto { get; set; }
+    public virtual int Sort { get; set; }
+    public virtual Site Site { get; set; }
+    public virtual SiteNetwork SiteNetwork { get; set; }
+    public virtual Employee CreatedBy { get; set; }
+    public virtual int? CreatedById { get; set; }
+    public virtual string CreatedByInitials { get; set; }
+    public virtual DateTime CreatedOn { get; set; }
+
+    /// <summary>Сущность фото (по EntityType и EntityId); не хранится</summary>
+    public virtual IHasPhotos Entity { get; set; }
 }

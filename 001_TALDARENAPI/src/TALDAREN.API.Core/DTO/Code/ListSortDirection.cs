@@ -6,4 +6,6 @@ namespace TALDAREN.DTO.Code;
 public static class ListSortDirection
 {
     public const SortDirection Ascending = SortDirection.Asc;
+
+    public const SortDirection Descending = SortDirection.Desc;
 }
