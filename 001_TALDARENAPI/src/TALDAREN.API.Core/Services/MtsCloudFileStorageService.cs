@@ -5,15 +5,11 @@ using TALDAREN.Common.Enums;
 namespace TALDAREN.API.Core.Services;
 
 /// <summary>
-///     Файлы облака МТС в примонтированной папке (настройка FileStorage:Mts), так же, как у облака Obmeno:
-///     {папка}/{тип сущности}/{Id сущности}/{имя}, конвертированные - в подпапке converted; имя - только имя файла
+///     Файлы облака МТС в примонтированной папке (настройка FileStorage:Mts)
 /// </summary>
-public class MtsCloudFileStorageService(IConfiguration configuration) : IMtsCloudFileStorageService
+public class MtsCloudFileStorageService(IConfiguration configuration)
+    : FolderFileStorageService(configuration["FileStorage:Mts"] ?? "storage"), IMtsCloudFileStorageService
 {
-    private readonly string _root = configuration["FileStorage:Mts"] ?? "storage";
-
-    public FileInfo GetFileInfo(string name, EntityType entityType, int entityId) => new(GetPath(name, entityType, entityId));
-
     public async Task SaveAsync(byte[] data, string name, EntityType entityType, int entityId)
     {
         var path = GetPath(name, entityType, entityId);
@@ -23,14 +19,9 @@ public class MtsCloudFileStorageService(IConfiguration configuration) : IMtsClou
 
     public void Delete(string name, EntityType entityType, int entityId) => File.Delete(GetPath(name, entityType, entityId));
 
-    public void DeleteConverted(string name, EntityType entityType, int entityId) => File.Delete(GetPath(name, entityType, entityId, "converted"));
-
     public Task<byte[]> GetFileAsync(string name, EntityType entityType, int entityId) => Read(GetPath(name, entityType, entityId));
 
-    public Task<byte[]> GetConvertedAsync(string name, EntityType entityType, int entityId) => Read(GetPath(name, entityType, entityId, "converted"));
+    public Task<byte[]> GetConvertedAsync(string name, EntityType entityType, int entityId) => Read(GetPath(name, entityType, entityId, ConvertedFolder));
 
     private static async Task<byte[]> Read(string path) => File.Exists(path) ? await File.ReadAllBytesAsync(path) : null;
-
-    private string GetPath(string name, EntityType entityType, int entityId, string folder = "") =>
-        Path.Combine(_root, entityType.ToString(), entityId.ToString(), folder, Path.GetFileName(name ?? string.Empty));
 }
