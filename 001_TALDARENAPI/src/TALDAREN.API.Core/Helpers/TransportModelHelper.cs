@@ -22,9 +22,11 @@ public class TransportModelHelper(
     IRepository<Service> serviceRepository,
     IRepository<AutoparkCategory> autoparkCategoryRepository) : ITransportModelHelper
 {
-    public async Task<List<TransportModelDto>> GetModels(int siteId, Expression<Func<TransportModel, bool>> predicate)
+    public async Task<List<TransportModelDto>> GetModels(int siteId, Expression<Func<TransportModel, bool>> predicate) =>
+        await GetModels(siteId, await GetSiteNetworkId(siteId), predicate);
+
+    private async Task<List<TransportModelDto>> GetModels(int siteId, int? siteNetworkId, Expression<Func<TransportModel, bool>> predicate)
     {
-        var siteNetworkId = await siteRepository.Query().Where(s => s.Id == siteId).Select(s => s.SiteNetworkId).FirstOrDefaultAsync();
         var siteData = await transportModelSiteDataRepository.Query()
             .Where(d => d.SiteId == siteId || (siteNetworkId != null && d.SiteNetworkId == siteNetworkId))
             .Select(d => new TransportModelSiteData { TransportModelId = d.TransportModelId, IsVisible = d.IsVisible, IsTempUnable = d.IsTempUnable })
@@ -59,14 +61,14 @@ public class TransportModelHelper(
 
     public async Task<List<TransportModelDto>> GetModelsByService(int siteId, Expression<Func<Service, bool>> predicate)
     {
-        var siteNetworkId = await siteRepository.Query().Where(s => s.Id == siteId).Select(s => s.SiteNetworkId).FirstOrDefaultAsync();
+        var siteNetworkId = await GetSiteNetworkId(siteId);
         var serviceIds = await serviceRepository.Query()
             .Where(s => s.SiteId == siteId || (siteNetworkId != null && s.SiteNetworkId == siteNetworkId))
             .Where(predicate)
             .Select(s => s.Id)
             .ToListAsync();
 
-        return await GetModels(siteId, m => m.Services.Any(s => serviceIds.Contains(s.Id)));
+        return await GetModels(siteId, siteNetworkId, m => m.Services.Any(s => serviceIds.Contains(s.Id)));
     }
 
     public async Task<List<TransportModelDto>> GetModelsByAutoparkCategory(int siteId, Expression<Func<AutoparkCategory, bool>> predicate)
@@ -99,4 +101,6 @@ public class TransportModelHelper(
 
         return query;
     }
+
+    private Task<int?> GetSiteNetworkId(int siteId) => siteRepository.Query(siteId).Select(s => s.SiteNetworkId).FirstOrDefaultAsync();
 }
