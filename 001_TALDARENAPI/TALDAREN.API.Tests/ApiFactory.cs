@@ -52,4 +52,6 @@ public class ApiFactory : WebApplicationFactory<Program>
 
     public static List<string> Names(JsonElement data) =>
         data.EnumerateArray().Select(e => e.GetProperty("name").GetString()).ToList();
+
+    public static string Text(JsonElement element, string name) => element.GetProperty(name).GetString();
 }

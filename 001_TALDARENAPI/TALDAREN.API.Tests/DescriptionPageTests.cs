@@ -1,6 +1,6 @@
 using System.Net.Http.Json;
-using System.Text.Json;
 using TALDAREN.API.Core.Models;
+using static TALDAREN.API.Tests.ApiFactory;
 
 namespace TALDAREN.API.Tests;
 
@@ -50,6 +50,4 @@ public class DescriptionPageTests(ApiFactory api)
         Assert.Contains(document.Name, documents);
         Assert.DoesNotContain(instruction.Name, documents);
     }
-
-    private static string Text(JsonElement element, string name) => element.GetProperty(name).GetString();
 }

@@ -1,10 +1,10 @@
 using System.Net;
 using System.Net.Http.Json;
-using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using NHibernate;
 using TALDAREN.API.Core.Models;
 using TALDAREN.Common.Enums;
+using static TALDAREN.API.Tests.ApiFactory;
 
 namespace TALDAREN.API.Tests;
 
@@ -20,8 +20,6 @@ public class PortfolioTests(ApiFactory api)
         api.Save(network, site, other);
         return (network, site, other);
     }
-
-    private static List<string> Names(JsonElement data) => ApiFactory.Names(data);
 
     [Fact]
     public async Task PortfolioSavedUnderItsTypeIsReadBackMappedWithItsSiteMapNodes()

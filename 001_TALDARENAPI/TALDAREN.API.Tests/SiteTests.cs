@@ -1,9 +1,9 @@
 using System.Net;
 using System.Net.Http.Json;
-using System.Text.Json;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using TALDAREN.API.Core.Models;
+using static TALDAREN.API.Tests.ApiFactory;
 
 namespace TALDAREN.API.Tests;
 
@@ -71,6 +71,4 @@ public class SiteTests(ApiFactory api)
         Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync($"api/Log/GetLog/{siteGroup}/2026-12-02")).StatusCode);
         Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync($"api/Log/GetLog/{siteGroup}/..%2F..")).StatusCode);
     }
-
-    private static string Text(JsonElement element, string name) => element.GetProperty(name).GetString();
 }

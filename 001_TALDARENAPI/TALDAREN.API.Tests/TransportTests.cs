@@ -4,6 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 using NHibernate;
 using NHibernate.Linq;
 using TALDAREN.API.Core.Models;
+using static TALDAREN.API.Tests.ApiFactory;
 
 namespace TALDAREN.API.Tests;
 
@@ -84,6 +85,4 @@ public class TransportTests(ApiFactory api)
         await ApiFactory.GetData(await client.GetAsync($"api/AutoparkCategory/ToggleClasterToCategory?categoryId={buses.Id}&clusterId=77"));
         Assert.Equal([77], (await ApiFactory.GetData(await client.GetAsync($"api/AutoparkCategory/ClustersById?categoryId={buses.Id}"))).EnumerateArray().Select(c => c.GetProperty("clusterId").GetInt32()));
     }
-
-    private static List<string> Names(JsonElement data) => data.EnumerateArray().Select(e => e.GetProperty("name").GetString()).ToList();
 }
