@@ -69,21 +69,12 @@ namespace Infragistics.Win.UltraWinEditors
 
         internal void AddButton(EditorButton eb)
         {
-            EditorButtonControl b = new EditorButtonControl();
-            b.Caption = eb.Text ?? eb.Key;
+            EditorButtonControl b = new EditorButtonControl(eb);
             b.Name = eb.Key;
             b.Dock = DockStyle.Right;
             b.Width = 40;
             b.Click += delegate { if (EditorButtonClick != null) EditorButtonClick(this, new EditorButtonEventArgs(eb)); };
             Controls.Add(b);
-        }
-
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            foreach (EditorButtonControl c in Controls)
-                foreach (EditorButton eb in buttonsRight)
-                    if (c.Name == eb.Key && eb.Text != null) c.Caption = eb.Text;
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -92,12 +83,14 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>A button inside the editor; draws its caption itself, as it is lower than a WinForms button's text needs.</summary>
         private class EditorButtonControl : Button
         {
-            public string Caption;
+            private readonly EditorButton button;
+
+            public EditorButtonControl(EditorButton button) { this.button = button; }
 
             protected override void OnPaint(PaintEventArgs e)
             {
                 base.OnPaint(e);
-                TextRenderer.DrawText(e.Graphics, Caption, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(e.Graphics, button.Text ?? button.Key, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }
