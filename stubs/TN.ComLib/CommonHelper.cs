@@ -5,7 +5,6 @@
 // Paged lists go through the database function the caller names (proGetList, proGetModuleEx in the CMS schema).
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -153,32 +152,28 @@ namespace TN.ComLib
             return list == null || list.Count == 0 ? default(T) : list[0];
         }
 
-        public static int Count(string column, object condition)
+        /// <summary>The count that a SELECT COUNT query gives; 0 when it fails.</summary>
+        private static int SelectCount(string method, string sql)
         {
             try
             {
-                DataSet ds = DBAccess.Select("SELECT COUNT(" + (string.IsNullOrEmpty(column) || column == "*" ? "*" : Col(column)) + ") FROM " + Table + Where(condition));
-                return System.Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+                return System.Convert.ToInt32(DBAccess.Select(sql).Tables[0].Rows[0][0]);
             }
             catch (Exception ex)
             {
-                Log.Write("CommonHelper.Count", ex.Source, ex.Message, ex.StackTrace);
+                Log.Write("CommonHelper." + method, ex.Source, ex.Message, ex.StackTrace);
                 return 0;
             }
         }
 
+        public static int Count(string column, object condition)
+        {
+            return SelectCount("Count", "SELECT COUNT(" + (string.IsNullOrEmpty(column) || column == "*" ? "*" : Col(column)) + ") FROM " + Table + Where(condition));
+        }
+
         public static int GetTotalPages(object condition, string storedProc, int nItemsPerPage, ref int nTotalItems)
         {
-            try
-            {
-                DataSet ds = DBAccess.Select("SELECT COUNT(*) FROM (" + CallProc(storedProc, condition, "", 0, 0) + ") AS R");
-                nTotalItems = System.Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-            }
-            catch (Exception ex)
-            {
-                Log.Write("CommonHelper.GetTotalPages", ex.Source, ex.Message, ex.StackTrace);
-                nTotalItems = 0;
-            }
+            nTotalItems = SelectCount("GetTotalPages", "SELECT COUNT(*) FROM (" + CallProc(storedProc, condition, "", 0, 0) + ") AS R");
             if (nItemsPerPage <= 0) return nTotalItems > 0 ? 1 : 0;
             return (nTotalItems + nItemsPerPage - 1) / nItemsPerPage;
         }
