@@ -125,28 +125,26 @@ namespace DormeVan.WinMain
 			if (dialog.ShowDialog(this) != DialogResult.OK)
 				return;
 			StringBuilder csv = new StringBuilder();
-			foreach (DataGridViewRow row in Rows(true))
-			{
-				bool first = true;
-				foreach (DataGridViewColumn column in this.UGList.Columns)
-				{
-					if (!column.Visible)
-						continue;
-					object value = row == null ? column.HeaderText : row.Cells[column.Index].FormattedValue;
-					csv.Append(first ? "" : ",").Append("\"").Append(Convert.ToString(value).Replace("\"", "\"\"")).Append("\"");
-					first = false;
-				}
-				csv.AppendLine();
-			}
+			AppendCsvLine(csv, column => column.HeaderText);
+			foreach (DataGridViewRow row in this.UGList.Rows)
+				AppendCsvLine(csv, column => row.Cells[column.Index].FormattedValue);
 			File.WriteAllText(dialog.FileName, csv.ToString(), Encoding.UTF8);
 		}
 
-		private System.Collections.Generic.IEnumerable<DataGridViewRow> Rows(bool withHeader)
+		/// <summary>
+		///		One CSV line: the value of each visible column of the grid.
+		/// </summary>
+		private void AppendCsvLine(StringBuilder csv, Func<DataGridViewColumn, object> value)
 		{
-			if (withHeader)
-				yield return null;
-			foreach (DataGridViewRow row in this.UGList.Rows)
-				yield return row;
+			bool first = true;
+			foreach (DataGridViewColumn column in this.UGList.Columns)
+			{
+				if (!column.Visible)
+					continue;
+				csv.Append(first ? "" : ",").Append("\"").Append(Convert.ToString(value(column)).Replace("\"", "\"\"")).Append("\"");
+				first = false;
+			}
+			csv.AppendLine();
 		}
 
 		private void UBClose_Click(object sender, EventArgs e)
