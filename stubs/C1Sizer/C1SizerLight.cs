@@ -14,7 +14,6 @@ namespace C1.Win.C1Sizer
         private readonly Dictionary<Control, float> fontSizes = new Dictionary<Control, float>();
         private Size original;
 
-        public C1SizerLight() { }
         public C1SizerLight(IContainer container) { container.Add(this); }
 
         public bool ResizeFonts { get; set; }

@@ -12,7 +12,6 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public string Key;
         public string Text;
-        public EditorButton() { }
         public EditorButton(string key) { Key = key; }
     }
 

@@ -77,9 +77,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridRow
     {
-        internal UltraGridRow(DataRowView rowView) { Cells = new CellsCollection(rowView); ListObject = rowView; }
+        internal UltraGridRow(DataRowView rowView) { Cells = new CellsCollection(rowView); }
         public CellsCollection Cells { get; private set; }
-        public object ListObject { get; private set; }
     }
 
     public class UltraGridGroupByRow : UltraGridRow

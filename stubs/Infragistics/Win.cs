@@ -50,9 +50,6 @@ namespace Infragistics.Win
     {
         public object DataValue;
         public string DisplayText;
-        public ValueListItem() { }
-        public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
-        public override string ToString() { return DisplayText; }
     }
 
     public class ValueListItemsCollection : Collection<ValueListItem>
