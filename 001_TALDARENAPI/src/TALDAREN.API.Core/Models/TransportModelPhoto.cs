@@ -7,7 +7,8 @@ namespace TALDAREN.API.Core.Models;
 /// </summary>
 public class TransportModelPhoto : BasePhoto
 {
-    public virtual EntityType EntityType { get; set; }
+    /// <summary>Тип сущности папки фото: фото модели транспорта лежат в папке модели (см. FolderFileStorageService); не хранится</summary>
+    public virtual EntityType EntityType => EntityType.Transport;
     public virtual int? TransportModelId { get; set; }
     public virtual TransportModel TransportModel { get; set; }
     public virtual int Type { get; set; }

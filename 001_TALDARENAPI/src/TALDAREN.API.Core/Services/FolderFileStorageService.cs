@@ -4,7 +4,8 @@ namespace TALDAREN.API.Core.Services;
 
 /// <summary>
 ///     Файлы облака в примонтированной папке: {папка}/{тип сущности}/{Id сущности}/{имя}, конвертированные - в подпапке converted;
-///     имя - только имя файла. Так хранят файлы оба облака, МТС и Obmeno: фото, сохранённые одним, конвертирует и читает другое
+///     имя - только имя файла. Так хранят файлы оба облака, МТС и Obmeno: фото, сохранённые одним, конвертирует и читает другое.
+///     Фото модели транспорта (EntityType Transport, TransportModel и TransportModelPhoto) - в одной папке Transport
 /// </summary>
 public abstract class FolderFileStorageService(string root)
 {
@@ -15,5 +16,5 @@ public abstract class FolderFileStorageService(string root)
     public void DeleteConverted(string name, EntityType entityType, int entityId) => File.Delete(GetPath(name, entityType, entityId, ConvertedFolder));
 
     protected string GetPath(string name, EntityType entityType, int entityId, string folder = "") =>
-        Path.Combine(root, entityType.ToString(), entityId.ToString(), folder, Path.GetFileName(name ?? string.Empty));
+        Path.Combine(root, (entityType is EntityType.TransportModel or EntityType.TransportModelPhoto ? EntityType.Transport : entityType).ToString(), entityId.ToString(), folder, Path.GetFileName(name ?? string.Empty));
 }
