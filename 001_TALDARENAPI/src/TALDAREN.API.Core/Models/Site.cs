@@ -11,7 +11,20 @@ public class Site : BaseModel, IHasPhotos
 {
     public virtual string Url { get; set; }
     public virtual Town Town { get; set; }
-    public virtual int? TownId { get; set; }
+
+    /// <summary>Id города; SiteController пишет город через него, поэтому запись ставит и <see cref="Town" /></summary>
+    public virtual int? TownId
+    {
+        get => Town?.Id ?? _townId;
+        set
+        {
+            _townId = value;
+            if (Town?.Id != value)
+                Town = value > 0 ? new Town { Id = value.Value } : null;
+        }
+    }
+
+    private int? _townId;
     public virtual SiteNetwork SiteNetwork { get; set; }
     public virtual int? SiteNetworkId { get; set; }
     public virtual Employee CreatedBy { get; set; }
