@@ -25,7 +25,7 @@ public class SiteContentDto : BaseDto
 
     public string CityType { get; set; }
 
-    public int? MicroregionId { get; set; }
+    public int MicroregionId { get; set; }
 
     public string Description { get; set; }
 
