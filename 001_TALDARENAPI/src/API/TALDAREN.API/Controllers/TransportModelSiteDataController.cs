@@ -34,7 +34,7 @@ public class TransportModelSiteDataController : BaseDictionaryController<Transpo
     public override async Task<IActionResult> PostFiltered([FromBody] TransportModelSiteDataFilterDto filter)
     {
         var dtos = new List<TransportModelSiteData>();
-        var validData = await _transportModelSiteDataRepository.Query().Select(i => new TransportModelSiteData { TransportModelId = i.TransportModelId, SiteId = i.SiteId, SiteNetworkId = i.SiteNetworkId, IsTempUnable = i.IsTempUnable, ShowVehiclesOnHomepage = i.ShowVehiclesOnHomepage, IsVisible = i.IsVisible }).ToListAsync();
+        var validData = await _transportModelSiteDataRepository.Query().Select(i => new TransportModelSiteData { Id = i.Id, TransportModelId = i.TransportModelId, SiteId = i.SiteId, SiteNetworkId = i.SiteNetworkId, IsTempUnable = i.IsTempUnable, ShowVehiclesOnHomepage = i.ShowVehiclesOnHomepage, IsVisible = i.IsVisible }).ToListAsync();
 
         if (filter.FromSite)
             dtos.AddRange((await _siteRepository.Query().Select(i => new Site { Id = i.Id, Url = i.Url, Town = i.TownId != null ? new Town { Id = i.Town.Id, Name = i.Town.Name } : null, SiteNetwork = i.SiteNetworkId != null ? new SiteNetwork { Name = i.SiteNetwork.Name } : null }).ToListAsync()).ConvertAll(i => new TransportModelSiteData { TransportModelId = filter.TransportId, SiteId = i.Id, Site = i }));

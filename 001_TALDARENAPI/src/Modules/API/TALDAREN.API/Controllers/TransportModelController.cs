@@ -187,7 +187,7 @@ namespace TALDAREN.API.Controllers
                     Site = i.SiteId.HasValue
                         ? new Site
                         {
-                            Id = i.Id,
+                            Id = i.Site.Id,
                             Url = i.Site.Url
                         }
                         : null,
