@@ -61,6 +61,32 @@ public class PhotoTests(ApiFactory api)
     }
 
     [Fact]
+    public async Task TransportModelPhotoUploadedDownloadedAndDeletedInOneFolder()
+    {
+        var employee = new Employee { Login = ApiFactory.Unique("transport-photo-") };
+        var model = new TransportModel { Name = ApiFactory.Unique("Модель ") };
+        api.Save(employee, model);
+        var client = api.CreateClient(employee.Login);
+        var folder = Path.Combine(api.Services.GetRequiredService<IConfiguration>()["FileStorage:Mts"]!, nameof(EntityType.Transport), model.Id.ToString());
+        var data = Png(8, 4);
+
+        // uploaded and saved as a photo of the model, then downloaded with the same bytes
+        var name = (await ApiFactory.GetData(await client.PostAsJsonAsync("api/Photo/UploadPhoto",
+            new { entityType = EntityType.Transport, entityId = model.Id, extension = ".png", fileData = data }))).GetString();
+        await ApiFactory.GetData(await client.PostAsJsonAsync("api/Photo/EntityPhoto", new { entityType = EntityType.Transport, entityId = model.Id, photoName = name, oldName = name, sort = 1 }));
+        var id = (await Photos(client, model.Id, EntityType.Transport)).Single().GetProperty("id").GetInt32();
+        var download = await ApiFactory.GetData(await client.GetAsync($"api/Photo/FileDataForDownload?id={id}&isTransportModel=true"));
+        Assert.Equal(data, download.GetProperty("fileData").GetBytesFromBase64());
+
+        // deleted with its converted file
+        api.Save(new TransportConvertedPhoto { Name = name + "_4x2.webp", Photo = new TransportModelPhoto { Id = id } });
+        Directory.CreateDirectory(Path.Combine(folder, "converted"));
+        await File.WriteAllBytesAsync(Path.Combine(folder, "converted", name + "_4x2.webp"), data);
+        Assert.True((await ApiFactory.GetData(await client.DeleteAsync($"api/TransportModelPhoto/delete/{id}"))).GetBoolean());
+        Assert.Equal([], Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories));
+    }
+
+    [Fact]
     public async Task PictureServiceConvertsAPngToWebpPerResolution()
     {
         var site = new Site { Url = ApiFactory.Unique("picture-") + ".example" };

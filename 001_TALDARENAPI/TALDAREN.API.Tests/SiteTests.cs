@@ -16,8 +16,9 @@ public class SiteTests(ApiFactory api)
     {
         var network = new SiteNetwork { Name = ApiFactory.Unique("Сеть "), Ages = "18+", Robots = "Disallow: /tmp", SitemapExclusion = "^/private" };
         var town = new Town { Name = ApiFactory.Unique("Город ") };
+        var otherTown = new Town { Name = ApiFactory.Unique("Город ") };
         var other = new Site { Url = ApiFactory.Unique("other-") + ".example", SiteNetwork = network, Town = town, Ages = "6+" };
-        api.Save(network, town, other);
+        api.Save(network, town, otherTown, other);
         var client = api.CreateClient("sites");
         var url = ApiFactory.Unique("site-") + ".example";
 
@@ -53,6 +54,11 @@ public class SiteTests(ApiFactory api)
         }));
         Assert.Equal(network.Name, Text(grid[0], "siteNetworkName"));
         Assert.Equal(2, grid.GetArrayLength());
+
+        // an edit that moves the site to another town
+        await ApiFactory.GetData(await client.PutAsJsonAsync("api/Site", new { id, url, townId = otherTown.Id }));
+        grid = await ApiFactory.GetData(await client.PostAsJsonAsync("api/Site/Filtered", new { siteNetworkIds = new[] { network.Id } }));
+        Assert.Equal(otherTown.Name, Text(grid.EnumerateArray().Single(s => s.GetProperty("id").GetInt32() == id), "townName"));
     }
 
     [Fact]
