@@ -40,6 +40,7 @@ namespace TALDAREN.Business.Tests
             Assert.Equal(new[] { "b1.jpg", "b2.jpg" }, ContentImagesHelper.GetList(new CONTENT_IMAGESSEARCHCONDITION { CONTENT_ID = 511, ORDER_BY = "IMAGE" }, "proGetList").Select(i => i.IMAGE));
             Assert.Equal(new[] { "A", "C" }, ContentHdrHelper.GetList(new CONTENTHDRSEARCHCONDITION("vi") { CAT_ID_IN = "c1,c3", ORDER_BY = "TITLE" }, 10).Select(c => c.TITLE));
             Assert.Equal(new[] { "B", "C" }, ContentHdrHelper.GetList(new CONTENTHDRSEARCHCONDITION("vi") { HITS_FR0 = "50", ORDER_BY = "HITS" }, 10).Select(c => c.TITLE));
+            Assert.Equal(new[] { "B", "C" }, ContentHdrHelper.GetList(new CONTENTHDRSEARCHCONDITION("vi") { CAT_ID_MULTI_OR = "c2;c3", ORDER_BY = "TITLE" }, 10).Select(c => c.TITLE));
         }
 
         [Fact]

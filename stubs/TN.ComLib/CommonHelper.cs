@@ -1,7 +1,8 @@
 // Stand-in for TN.ComLib.CommonHelper<T> (outside library, not served by any registry): list, read, insert, update,
 // delete and count rows of the table named by new T().ToString(), on PostgreSQL. A search condition is any object:
 // its properties that name a column of T filter (-1, null and "" mean no filter), joined by OPERATOR and compared by
-// SEARCH_TYPE; X_IN ("a,b" or "a;b") filters X by a list, X_FR0 / X_TO0 by a range; ORDER_BY / ORDER_TYPE sort.
+// SEARCH_TYPE; X_IN ("a,b" or "a;b") filters X by a list, X_FR0 / X_TO0 by a range, X_MORE, X_NOT, X_OR and the other
+// suffixes as Suffixes says; ORDER_BY / ORDER_TYPE sort.
 // Paged lists go through the database function the caller names (proGetList, proGetModuleEx in the CMS schema).
 using System;
 using System.Collections.Generic;
@@ -50,6 +51,24 @@ namespace TN.ComLib
                 : false;
         }
 
+        /// <summary>X + suffix in a search condition, X a column: the test of X it stands for ({0} X, {1} the value, {2} its
+        /// list "a,b" or "a;b"); null: X's own test, joined by OR (_OR, _OR_SEARCH) or AND (_AND) instead of OPERATOR, or
+        /// for any value of the list, joined by OR (_MULTI_OR).</summary>
+        private static readonly Dictionary<string, string> Suffixes = new Dictionary<string, string>
+        {
+            { "_IN", "{0} IN ({2})" }, { "_NOT_IN", "{0} NOT IN ({2})" }, { "_FR0", "{0} >= {1}" }, { "_TO0", "{0} <= {1}" },
+            { "_MORE", "{0} > {1}" }, { "_LESS", "{0} < {1}" }, { "_MORE_EQUAL", "{0} >= {1}" }, { "_LESS_EQUAL", "{0} <= {1}" },
+            { "_NOT", "{0} <> {1}" }, { "_NOT_EMPTY", "{0} <> ''" }, { "_OR", null }, { "_OR_SEARCH", null }, { "_AND", null },
+            { "_MULTI_OR", null }
+        };
+
+        /// <summary>A column's own test: by SEARCH_TYPE for text (LIKE '%value%' when it is a LIKE), = for the rest.</summary>
+        private static string Test(string name, object value, string searchType, bool like)
+        {
+            if (Columns[name].PropertyType != typeof(string)) return Col(name) + " = " + Quote(value);
+            return Col(name) + " " + searchType + " " + Quote(like ? "%" + value + "%" : value);
+        }
+
         private static string Text(object condition, string name)
         {
             PropertyInfo p = condition.GetType().GetProperty(name);
@@ -65,7 +84,7 @@ namespace TN.ComLib
             if (op.Length == 0) op = "AND";
             if (searchType.Length == 0) searchType = "=";
             bool like = searchType.ToUpperInvariant().Contains("LIKE");
-            List<string> parts = new List<string>();
+            StringBuilder where = new StringBuilder();
             foreach (PropertyInfo p in condition.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 string name = p.Name;
@@ -73,27 +92,16 @@ namespace TN.ComLib
                     || name == "ORDER_BY" || name == "ORDER_TYPE") continue;
                 object value = p.GetValue(condition, null);
                 if (IsEmpty(value)) continue;
-                PropertyInfo column;
-                if (name.EndsWith("_IN") && Columns.ContainsKey(name.Substring(0, name.Length - 3)))
-                {
-                    string[] items = value.ToString().Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-                    parts.Add(Col(name.Substring(0, name.Length - 3)) + " IN (" + string.Join(",", items.Select(i => Quote(i.Trim()))) + ")");
-                }
-                else if ((name.EndsWith("_FR0") || name.EndsWith("_TO0")) && Columns.ContainsKey(name.Substring(0, name.Length - 4)))
-                {
-                    parts.Add(Col(name.Substring(0, name.Length - 4)) + (name.EndsWith("_FR0") ? " >= " : " <= ") + Quote(value));
-                }
-                else if (Columns.TryGetValue(name, out column))
-                {
-                    if (column.PropertyType == typeof(string) && like)
-                        parts.Add(Col(name) + " " + searchType + " " + Quote("%" + value + "%"));
-                    else if (column.PropertyType == typeof(string))
-                        parts.Add(Col(name) + " " + searchType + " " + Quote(value));
-                    else
-                        parts.Add(Col(name) + " = " + Quote(value));
-                }
+                string suffix = Suffixes.Keys.FirstOrDefault(s => name.EndsWith(s) && Columns.ContainsKey(name.Substring(0, name.Length - s.Length)));
+                string column = suffix == null ? name : name.Substring(0, name.Length - suffix.Length);
+                if (!Columns.ContainsKey(column)) continue;
+                IEnumerable<string> items = value.ToString().Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.Trim());
+                if (where.Length > 0) where.Append(" " + (suffix == "_AND" ? "AND" : suffix == "_OR" || suffix == "_OR_SEARCH" ? "OR" : op) + " ");
+                if (suffix == "_MULTI_OR") where.Append("(" + string.Join(" OR ", items.Select(i => Test(column, i, searchType, like))) + ")");
+                else if (suffix == null || Suffixes[suffix] == null) where.Append(Test(column, value, searchType, like));
+                else where.AppendFormat(Suffixes[suffix], Col(column), Quote(value), string.Join(",", items.Select(Quote)));
             }
-            return parts.Count == 0 ? "" : " WHERE " + string.Join(" " + op + " ", parts);
+            return where.Length == 0 ? "" : " WHERE " + where;
         }
 
         internal static string OrderBy(object condition)
