@@ -63,6 +63,7 @@ namespace TALDAREN.Business.Tests
             Assert.Equal(new[] { "Home", "News", "Sport", "Football" }, MenuHelper.GetMenuItem(condition).Select(m => m.TITLE));
             condition.PARENT_ID = 2;
             Assert.Equal(new[] { "Sport", "Football" }, MenuHelper.GetMenuItem(condition).Select(m => m.TITLE));
+            Assert.Equal(new[] { "Sport", "Football" }, MenuHelper.GetMenuItem(new MENUSEARCHCONDITION("vi") { PORTAL_ID = 13, PARENT_ID = 2, ORDER_BY = "ORDERING" }, 1, 10).Select(m => m.TITLE));
             Assert.Equal(new[] { "Sport" }, MenuHelper.GetSpecial("3_sport;", "vi", 13).Select(m => m.TITLE));
         }
 

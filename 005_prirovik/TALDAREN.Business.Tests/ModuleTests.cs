@@ -12,7 +12,7 @@ namespace TALDAREN.Business.Tests
         public void ListsModulesWithTheirControlAndTitleByLanguage()
         {
             Assert.Equal(1, ModulecontrolHelper.Insert(new MODULECONTROLS { MODULECONTROL_ID = 70, TITLE = "Banner", STATUS = 1 }));
-            Assert.Equal(1, ModuleHelper.Insert(new MODULES { ID = 999, MODULE_ID = 71, MENU_ID = 7, CONTROL_ID = 70, PORTAL_ID = 21, POSITION = "above", PUBLISHED = 1, ORDERING = 1, LANGUAGE = "all", TITLE_CODE = "vi|en", TITLE_1 = "Quảng cáo", TITLE_2 = "Advert" }));
+            Assert.Equal(1, ModuleHelper.Insert(new MODULES { ID = 999, MODULE_ID = 71, MENU_ID = 7, CONTROL_ID = 70, PORTAL_ID = 21, POSITION = "above", PUBLISHED = 1, ORDERING = 1, LANGUAGE = "all", TITLE_CODE = "vi|en", TITLE_1 = "Quảng cáo", TITLE_2 = "Advert", TITLE_LINK_2 = "/advert" }));
             ModuleHelper.Insert(new MODULES { MODULE_ID = 72, MENU_ID = 7, CONTROL_ID = 0, PORTAL_ID = 21, POSITION = "below", PUBLISHED = 1, ORDERING = 2, LANGUAGE = "en" });
             MODULESSEARCHCONDITION condition = new MODULESSEARCHCONDITION { PORTAL_ID = 21, ORDER_BY = "ORDERING" };
 
@@ -27,6 +27,7 @@ namespace TALDAREN.Business.Tests
             MODULES module = ModuleHelper.GetOne(new MODULESSEARCHCONDITION { MODULE_ID = 71 }, "en");
             Assert.NotEqual(999, module.ID);
             Assert.Equal("Advert", module.TITLE);
+            Assert.Equal("/advert", module.TITLE_LINK);
             Assert.Equal("Quảng cáo", ModuleHelper.GetOne(new MODULESSEARCHCONDITION { MODULE_ID = 71 }, "vi").TITLE);
             Assert.Equal("", ModuleHelper.GetOne(new MODULESSEARCHCONDITION { MODULE_ID = 71 }, "fr").TITLE);
         }

@@ -222,7 +222,7 @@ namespace TALDAREN.Business
                 {
                     foreach (MENUS mnu in mnus)
                     {
-                        if (mnu.ID == nParentId && mnu.MENU_ID != mnu.PARENT_ID)
+                        if (mnu.MENU_ID == nParentId && mnu.MENU_ID != mnu.PARENT_ID)
                         {
                             GetMenus(mnu, mnus, ref mnuView);
                             break;

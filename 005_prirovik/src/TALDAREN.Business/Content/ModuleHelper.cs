@@ -218,7 +218,7 @@ namespace TALDAREN.Business
                 int nIndexOf = Array.IndexOf(arrLng, strLang) + 1;
                 if (nIndexOf > 0)
                 {
-                    titleLink = ModelUtil.GetValueAt(module, "TITLE_" + nIndexOf) + "";
+                    titleLink = ModelUtil.GetValueAt(module, "TITLE_LINK_" + nIndexOf) + "";
                     return ModelUtil.GetValueAt(module, "TITLE_" + nIndexOf) + "";
                 }
             }
