@@ -54,7 +54,7 @@ public class TransportModelSiteDataController : BaseDictionaryController<Transpo
 
         var (data, total) = await _kendoHelper.ToDataSourceResultAsync<TransportModelSiteData, TransportModelSiteDataDto>(dtos, filter.Request);
 
-        return Ok<List<TransportModelSiteDataDto>>(data, dtos.Count);
+        return Ok<List<TransportModelSiteDataDto>>(data, total);
     }
 
     public override async Task<IActionResult> Update(TransportModelSiteDataDto dto)
