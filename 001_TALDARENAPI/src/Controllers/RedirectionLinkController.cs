@@ -41,12 +41,13 @@ namespace TALDAREN.API.Controllers
         public async Task<IActionResult> GetAll([FromBody] RedirectionLinkFilter filter)
         {
             var key = await _cacheKeysService.GetCacheKeys(Common.Enums.EntityType.RedirectionLink, nameof(GetAll));
-            var value = _cacheService.Get<List<RedirectionLinkDto>>(key.Key);
+            var cacheKey = key.Key + JsonConvert.SerializeObject(filter);
+            var value = _cacheService.Get<List<RedirectionLinkDto>>(cacheKey);
             if (value == null)
             {
                 var links = await _redirectionLinkHelper.GetFilteredQuery(_redirectionLinkRepository.Query(), filter).ToListAsync();
                 value = links.MapToListOf<RedirectionLinkDto>(_mapper);
-                _cacheService.Set(key.Key, value);
+                _cacheService.Set(cacheKey, value);
             }
             return Ok<List<RedirectionLinkDto>>(value, 0);
         }
