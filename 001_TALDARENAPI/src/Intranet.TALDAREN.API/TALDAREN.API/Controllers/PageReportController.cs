@@ -262,7 +262,7 @@ namespace TALDAREN.API.Controllers
                 {
                     //Ищем первую страницу, у которой заполнены все поля
                     var pageWithAllFilledFileds = getPages.Find(p =>
-                        p.Url == page.Url && p.SiteNetworkId == page.SiteNetwork?.Id);
+                        p.Url == page.Url && p.SiteNetworkId == page.Site?.SiteNetwork?.Id);
 
                     if (pageWithAllFilledFileds != null)
                     {
@@ -297,6 +297,7 @@ namespace TALDAREN.API.Controllers
 
                 report.Id = page.Id;
                 report.Priority = pageReport.Priority;
+                report.Responsible = pageReport.Responsible;
                 report.PipelineStatus = status;
                 report.UniqueText = pageReport.UniqueText;
                 report.SemanticCores = pageReport.SemanticCores;
@@ -552,10 +553,13 @@ namespace TALDAREN.API.Controllers
                     pageReport.TextQualityPipelineStatusId = dto.TextQuality;
                 }
 
-                pageReport.Priority = new Priority
-                {
-                    Id = dto.PriorityId is not null && dto.PriorityId > 0 ? dto.PriorityId.Value : pageReport.PriorityId ?? 0
-                };
+                var priorityId = dto.PriorityId is not null && dto.PriorityId > 0 ? dto.PriorityId : pageReport.PriorityId;
+                pageReport.Priority = priorityId is not null && priorityId > 0
+                    ? new Priority
+                    {
+                        Id = priorityId.Value
+                    }
+                    : null;
 
                 await _pageReportRepository.MergeAsync(pageReport);
             }
