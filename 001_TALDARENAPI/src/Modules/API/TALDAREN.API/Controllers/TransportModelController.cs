@@ -475,7 +475,7 @@ namespace TALDAREN.API.Controllers
                 BackTransportModel = backTransportModel,
                 Name = backTransportModel.Name,
                 IsShowNumPlaces = bus.IsShowNumPlacesEnum == YesNo.Yes,
-                Country = backTransportModel.TransportManufacturer.Name,
+                Country = backTransportModel.TransportManufacturer?.Name,
                 ClusterTransportName = backTransportModel.ClusterTransport?.Name ?? string.Empty,
                 NumPlaces = backTransportModel.NumPlaces ?? 0
             };
