@@ -135,6 +135,7 @@ public class BaseController : ControllerBase
                     case (SiteAndSitegroupFieldType.SiteId):
                     case (SiteAndSitegroupFieldType.None):
                         value?.Errors.Clear();
+                        if (value != null) value.ValidationState = ModelValidationState.Valid;
                         break;
                     default:
                         throw new ArgumentOutOfRangeException();
