@@ -134,7 +134,9 @@ public class KendoHelper(IMapper mapper) : IKendoHelper
     {
         var parameter = Expression.Parameter(typeof(T), "e");
         var member = GetMember(parameter, filter.Member, selectorData, nullSafe);
-        var value = Expression.Constant(ConvertValue(filter.Value, member.Type), member.Type);
+        var value = filter.Operator?.ToLowerInvariant() is "contains" or "doesnotcontain" or "startswith" or "endswith"
+            ? null
+            : Expression.Constant(ConvertValue(filter.Value, member.Type), member.Type);
         var text = member.Type == typeof(string) ? member : Expression.Call(member, nameof(ToString), Type.EmptyTypes);
 
         Expression body = filter.Operator?.ToLowerInvariant() switch
