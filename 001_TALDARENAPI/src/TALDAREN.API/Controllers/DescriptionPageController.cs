@@ -112,7 +112,7 @@ public class DescriptionPageController(
             .Select(e => new DescriptionPage { Id = e.Id, PageLink = e.PageLink })
             .ToListAsync());
 
-        foreach (var siteMapNode in siteMapNodes)
+        foreach (var siteMapNode in siteMapNodes.DistinctBy(x => x.PageLink))
         {
             if (string.IsNullOrEmpty(siteMapNode.PageLink) || pageLinks.Find(i =>
                     i.PageLink.Contains(siteMapNode.PageLink)) != null)
