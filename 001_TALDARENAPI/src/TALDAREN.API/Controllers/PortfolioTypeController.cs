@@ -221,6 +221,7 @@ public class PortfolioTypeController : BaseDictionaryController<PortfolioType, P
         model.Site = dto.SiteId > 0 ? new Site { Id = (int)dto.SiteId } : null;
 
         await _portfolioTypeRepository.SaveOrUpdateAsync(model);
+        InvalidateCache();
 
         if (dto.IsNew)
         {
