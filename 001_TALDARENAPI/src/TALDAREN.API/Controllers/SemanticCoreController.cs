@@ -145,7 +145,7 @@ namespace TALDAREN.API.Controllers
             
             var clustersParserIds = clustersIds?.Split(",").Select(i => int.TryParse(i, out var id) ? id : 0).Where(i => i != 0).ToList() ?? new List<int>();
             if (clustersParserIds.NeedFiltering())
-                list = list?.Where(i => clustersParserIds.Contains(i.SeoCluster.Id)).ToList();
+                list = list?.Where(i => i.SeoCluster != null && clustersParserIds.Contains(i.SeoCluster.Id)).ToList();
             
             var paperListForList = list?.MapToListOf<SimpleDto>(_mapper) ?? new List<SimpleDto>();
             
