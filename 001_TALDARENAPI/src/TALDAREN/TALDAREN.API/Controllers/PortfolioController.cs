@@ -218,7 +218,7 @@ public class PortfolioController(
             Cache.Set(cacheKey, portfolioList);
         }
 
-        var requestedPortfolio = portfolioList.Find(d => d.Url.Contains(url));
+        var requestedPortfolio = portfolioList.Find(d => d.Url == url || d.Url.EndsWith("/" + url));
 
         return Ok<PortfolioDto>(requestedPortfolio, 0);
     }
