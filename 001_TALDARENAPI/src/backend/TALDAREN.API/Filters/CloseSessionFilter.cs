@@ -15,13 +15,17 @@ public class CloseSessionFilter : IAsyncActionFilter
 
     public async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
     {
+        ActionExecutedContext? executed = null;
         try
         {
-            await next();
+            executed = await next();
         }
         finally
         {
-            await _session.Commit();
+            if (executed != null && executed.Exception == null)
+            {
+                await _session.Commit();
+            }
         }
     }
 }
