@@ -158,7 +158,7 @@ namespace TALDAREN.Common.Data
 		private void BuildDataTables()
 		{
 			// File Table.
-			DataTable table = new DataTable(TELSALES_FIELD);
+			DataTable table = new DataTable(FILESCUSTOMER_TABLE);
 			DataColumnCollection columns = table.Columns;
 			columns.Add(TELSALES_FIELD, typeof(System.String));
 			columns.Add(CUSTOMERNAME_FIELD, typeof(System.String));
