@@ -27,7 +27,7 @@ namespace TALDAREN.Model.Tests
             }
 
             Assert.Equal("Site manager", ProfileTypeHelper.GetName(ProfileType.SiteSupervisor));
-            Assert.Equal(ProfileType.Admin, ProfileTypeHelper.GetProfileType("unknown"));
+            Assert.Equal(ProfileType.Standard, ProfileTypeHelper.GetProfileType("unknown"));
         }
 
         [Fact]

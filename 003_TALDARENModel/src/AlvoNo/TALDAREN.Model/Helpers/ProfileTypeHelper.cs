@@ -365,7 +365,7 @@ namespace TALDAREN.Model.Helpers
 					return obj;
 			}
 
-			return ProfileType.Admin;
+			return ProfileType.Standard;
 		}
 	}
 }
