@@ -25,6 +25,12 @@ namespace TALDAREN.Model
             ((INotifyPropertyChanged) this).PropertyChanged += (sender, args) =>
             {
                 var propertyName = args.PropertyName;
+                if (string.IsNullOrEmpty(propertyName))
+                {
+                    foreach (var p in GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+                        ValidateProperty(p.Name, p.GetValue(sender));
+                    return;
+                }
                 var propInfo = GetType()
                     .GetProperty(propertyName);
                 ValidateProperty(propertyName, propInfo.GetValue(sender));
@@ -60,7 +66,7 @@ namespace TALDAREN.Model
 
         public IEnumerable GetErrors(string propertyName)
         {
-            if(!_errors.ContainsKey(propertyName)) return null;
+            if(propertyName == null || !_errors.ContainsKey(propertyName)) return null;
             return _errors[propertyName];
         }
         
