@@ -23,7 +23,7 @@ namespace TALDAREN.Model.Mapping
             HasMany(p => p.Employees)
                 .WithOptional(c => c.Language)
                 .HasForeignKey(p => p.LanguageID)
-                .WillCascadeOnDelete();
+                .WillCascadeOnDelete(false);
         }
     }
 }
