@@ -267,7 +267,7 @@ namespace TALDAREN.Model
                 TITLE_5 = this.TITLE_5,
                 TITLE_6 = this.TITLE_6,
             };
-            COMMON_MOD = this.COMMON_MOD;
+            md.COMMON_MOD = this.COMMON_MOD;
             md.TITLE_LINK_1 = this.TITLE_LINK_1;
             md.TITLE_LINK_2 = this.TITLE_LINK_2;
             md.TITLE_LINK_3 = this.TITLE_LINK_3;
