@@ -324,12 +324,12 @@ namespace TALDAREN.WinCustomerAdvice
 			try
 			{
 				System.Data.DataSet ds=WSLayer.GetDataSetBySPCondition(queryString,"GetFCustomerAdviceList");//调用Sp
-				dsCustomerAdvice=ds;//将表复制 
-				if(dsCustomerAdvice == null || dsCustomerAdvice.Tables.Count==0)
+				if(ds == null || ds.Tables.Count==0)
 				{
 					Helper.MsgInformation("没找到符合条件的意见建议！");
 					return;
 				}
+				dsCustomerAdvice=ds;//将表复制 
 				UGList.DataSource=dsCustomerAdvice.Tables[0].DefaultView;
 				UGList.DataBind();
 			}
