@@ -784,9 +784,12 @@ namespace TALDAREN.WinCustomerAdvice
 							filename =filename+suffix;
 					}
 
-					byte[] bytes=(byte[])dr["AdditionFile"];
-					Helper.UpZipByteToFile(bytes,filename);
-					Helper.MsgInformation("下载成功！");
+					if(dr["AdditionFile"] != DBNull.Value)
+					{
+						byte[] bytes=(byte[])dr["AdditionFile"];
+						Helper.UpZipByteToFile(bytes,filename);
+						Helper.MsgInformation("下载成功！");
+					}
 				}
 			}
 			catch(Exception ee)
