@@ -195,7 +195,7 @@ namespace TALDAREN.Business
         {
             foreach (MENUS menu in mnus)
             {
-                if (menu.PARENT_ID == mnu.MENU_ID)
+                if (menu.PARENT_ID == mnu.MENU_ID && !mnuView.Contains(menu))
                 {
                     mnu.HASCHILD = 1;
                     mnuView.Add(menu);
@@ -461,7 +461,7 @@ namespace TALDAREN.Business
             List<MENUS> mnus = GetPermission(userID);
             if (mnus == null)
             {
-                return 1;
+                return 0;
             }
             bool f = false;
             foreach (MENUS mnu in mnus)
