@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using TN.ComLib;
 using TALDAREN.Model;
 using TN.ComLib.DB;
@@ -37,7 +38,7 @@ namespace TALDAREN.Business
                         }
                         curIdx++;
                     }
-                    lst[curIdx].BODY = lst[curIdx].BODY1.Replace("[TITLE]", question.TITLE).Replace("[FULLNAME]", question.QUESTION_BY_FULLNAME).Replace("[ORGANIZATION]", question.ORGANIZATION_NAME).Replace("[ADDRESS]", question.ADDRESS).Replace("[PHONE]", question.PHONENUMBER).Replace("[QUESTION]", question.QUESTION);
+                    lst[curIdx].BODY = lst[curIdx].BODY1.Replace("[TITLE]", WebUtility.HtmlEncode(question.TITLE)).Replace("[FULLNAME]", WebUtility.HtmlEncode(question.QUESTION_BY_FULLNAME)).Replace("[ORGANIZATION]", WebUtility.HtmlEncode(question.ORGANIZATION_NAME)).Replace("[ADDRESS]", WebUtility.HtmlEncode(question.ADDRESS)).Replace("[PHONE]", WebUtility.HtmlEncode(question.PHONENUMBER)).Replace("[QUESTION]", WebUtility.HtmlEncode(question.QUESTION));
                     lst[curIdx].BODY += lst[curIdx].BODY2.Replace("[LINK]", strLink);
                     lst[curIdx].BODY += lst[curIdx].NOTE + lst[curIdx].CONTACT;
                     lst[curIdx].SUBJECT = lst[curIdx].SUBJECT.Replace("[USER]", question.QUESTION_BY_FULLNAME);//Subject send email
@@ -75,7 +76,7 @@ namespace TALDAREN.Business
                         curIdx++;
                     }
                     lst[curIdx].BODY = lst[curIdx].BODY2.Replace("[ANSWER]", question.ANSWER).Replace("[LINK]", strLink);
-                    lst[curIdx].BODY += lst[curIdx].BODY1.Replace("[TITLE]", question.TITLE).Replace("[FULLNAME]", question.QUESTION_BY_FULLNAME).Replace("[ORGANIZATION]", question.ORGANIZATION_NAME).Replace("[ADDRESS]", question.ADDRESS).Replace("[PHONE]", question.PHONENUMBER).Replace("[QUESTION]", question.QUESTION);
+                    lst[curIdx].BODY += lst[curIdx].BODY1.Replace("[TITLE]", WebUtility.HtmlEncode(question.TITLE)).Replace("[FULLNAME]", WebUtility.HtmlEncode(question.QUESTION_BY_FULLNAME)).Replace("[ORGANIZATION]", WebUtility.HtmlEncode(question.ORGANIZATION_NAME)).Replace("[ADDRESS]", WebUtility.HtmlEncode(question.ADDRESS)).Replace("[PHONE]", WebUtility.HtmlEncode(question.PHONENUMBER)).Replace("[QUESTION]", WebUtility.HtmlEncode(question.QUESTION));
                     lst[curIdx].BODY += lst[curIdx].NOTE + lst[curIdx].CONTACT;
                    
                     return lst[curIdx];
@@ -111,7 +112,7 @@ namespace TALDAREN.Business
                         }
                         curIdx++;
                     }
-                    lst[curIdx].BODY = lst[curIdx].BODY1.Replace("[TITLE]", question.TITLE).Replace("[FULLNAME]", question.QUESTION_BY_FULLNAME).Replace("[ORGANIZATION]", question.ORGANIZATION_NAME).Replace("[ADDRESS]", question.ADDRESS).Replace("[PHONE]", question.PHONENUMBER).Replace("[QUESTION]", question.QUESTION).Replace("[ANSWER]", question.ANSWER);
+                    lst[curIdx].BODY = lst[curIdx].BODY1.Replace("[TITLE]", WebUtility.HtmlEncode(question.TITLE)).Replace("[FULLNAME]", WebUtility.HtmlEncode(question.QUESTION_BY_FULLNAME)).Replace("[ORGANIZATION]", WebUtility.HtmlEncode(question.ORGANIZATION_NAME)).Replace("[ADDRESS]", WebUtility.HtmlEncode(question.ADDRESS)).Replace("[PHONE]", WebUtility.HtmlEncode(question.PHONENUMBER)).Replace("[QUESTION]", WebUtility.HtmlEncode(question.QUESTION)).Replace("[ANSWER]", question.ANSWER);
                     lst[curIdx].BODY += lst[curIdx].BODY2.Replace("[LINK]", strLink);
                     lst[curIdx].BODY += lst[curIdx].NOTE + lst[curIdx].CONTACT;
                     lst[curIdx].SUBJECT = lst[curIdx].SUBJECT.Replace("[USER]", question.QUESTION_BY_FULLNAME);//Subject send email
