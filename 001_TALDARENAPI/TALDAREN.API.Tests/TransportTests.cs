@@ -47,6 +47,11 @@ public class TransportTests(ApiFactory api)
         await ApiFactory.GetData(await client.PutAsJsonAsync("api/TransportModelSiteData", new { transportModelId = modelId, siteNetworkId = network.Id, isVisible = true }));
         var rows = await ApiFactory.GetData(await client.PostAsJsonAsync("api/TransportModelSiteData/Filtered", new { transportId = modelId, fromSiteNetwork = true }));
         Assert.True(rows.EnumerateArray().Single(r => r.GetProperty("siteNetworkId").GetInt32() == network.Id).GetProperty("isVisible").GetBoolean());
+        // a grid filter narrows the rows, and the count is of the rows it leaves
+        var response = await client.PostAsJsonAsync("api/TransportModelSiteData/Filtered",
+            new { transportId = modelId, fromSiteNetwork = true, request = new { filters = new[] { new { member = "SiteNetworkId", @operator = "neq", value = network.Id } } } });
+        Assert.Equal(rows.GetArrayLength() - 1, (await ApiFactory.GetData(response)).GetArrayLength());
+        Assert.Equal(rows.GetArrayLength() - 1, JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement.GetProperty("dataCount").GetInt32());
         Assert.Equal([backModel.Name], Names(await ApiFactory.GetData(await client.GetAsync($"api/TransportModel/BySite/{site.Id}"))));
 
         // by service, once the model is added to the service

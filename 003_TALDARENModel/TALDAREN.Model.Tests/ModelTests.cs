@@ -1,4 +1,5 @@
 using System.Data.Entity;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using TALDAREN.Model.Mapping;
@@ -21,6 +22,10 @@ namespace TALDAREN.Model.Tests
             var tables = model.StoreModel.Container.EntitySets.ToList();
             Assert.Equal(140, tables.Count);
             Assert.Equal(138, tables.Count(t => t.Schema == "model"));
+            // deleting a language leaves the employees who chose it
+            var language = model.ConceptualModel.AssociationTypes.Single(a =>
+                a.Constraint != null && a.Constraint.FromRole.GetEntityType().Name == nameof(Language) && a.Constraint.ToRole.GetEntityType().Name == nameof(Employee));
+            Assert.Equal(OperationAction.None, language.Constraint.FromRole.DeleteBehavior);
         }
     }
 }

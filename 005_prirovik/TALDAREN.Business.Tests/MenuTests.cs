@@ -65,6 +65,9 @@ namespace TALDAREN.Business.Tests
             Assert.Equal(new[] { "Sport", "Football" }, MenuHelper.GetMenuItem(condition).Select(m => m.TITLE));
             Assert.Equal(new[] { "Sport", "Football" }, MenuHelper.GetMenuItem(new MENUSEARCHCONDITION("vi") { PORTAL_ID = 13, PARENT_ID = 2, ORDER_BY = "ORDERING" }, 1, 10).Select(m => m.TITLE));
             Assert.Equal(new[] { "Sport" }, MenuHelper.GetSpecial("3_sport;", "vi", 13).Select(m => m.TITLE));
+            // a menu that is its own parent is listed once
+            AddMenu(13, 5, "Self", 1, 5, 5);
+            Assert.Equal(new[] { "Home", "News", "Sport", "Football", "Self" }, MenuHelper.GetMenuItem(new MENUSEARCHCONDITION("vi") { PORTAL_ID = 13, ORDER_BY = "ORDERING" }).Select(m => m.TITLE));
         }
 
         [Fact]
@@ -81,6 +84,7 @@ namespace TALDAREN.Business.Tests
             Assert.Equal(0, MenuHelper.GetPermission(23, "anna"));
             Assert.Equal(0, MenuHelper.GetPermission("23", "anna"));
             Assert.Equal(1, MenuHelper.GetPermission("", "anna"));
+            Assert.Equal(0, MenuHelper.GetPermission("21", ""));
             Assert.Equal(new[] { "Granted", "Granted child" }, MenuHelper.GetListMenuByUserID("anna", "top", "vi", 14).Select(m => m.TITLE));
             Assert.Empty(MenuHelper.GetListMenuByUserID("bob", "top", "vi", 14));
             MenuHelper.Update(new MENUS { MENU_ID = 23, REQUIRED_LOGIN = 1 }, new[] { "REQUIRED_LOGIN" });
