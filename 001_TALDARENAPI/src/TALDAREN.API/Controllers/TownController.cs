@@ -2,6 +2,7 @@ using AutoMapper;
 using TALDAREN.API.Core.Extensions;
 using TALDAREN.API.Core.Models;
 using TALDAREN.API.Core.Repository.Interfaces;
+using TALDAREN.Common;
 using TALDAREN.DTO;
 using Common.Helpers;
 using CALVIREL.Common.Extensions;
@@ -29,7 +30,7 @@ namespace TALDAREN.API.Controllers
         public async Task<IActionResult> GetForList()
         {
             var entities = await _townRepository.Query()
-                                    .Where(e => !string.IsNullOrEmpty(e.Name) && e.Country.Id == 185)
+                                    .Where(e => !string.IsNullOrEmpty(e.Name) && e.Country.Id == Constants.CountryRussianId)
                                     .Select(e => new Town{ Id = e.Id, Name = e.Name, Microregion = e.MicroregionId != null ? new Microregion {Id = e.Microregion.Id, Name = e.Microregion.Name} : null} )
                                     .ToListAsync();
             var entitie = entities.MapToListOf<SimpleDto>(_mapper);

@@ -3,6 +3,7 @@ using TALDAREN.API.Core.Extensions;
 using TALDAREN.API.Core.Helpers.Interfaces;
 using TALDAREN.API.Core.Models;
 using TALDAREN.API.Core.Repository.Interfaces;
+using TALDAREN.Common;
 using TALDAREN.Common.Enums;
 using TALDAREN.DTO;
 using CALVIREL.Common.Extensions;
@@ -225,8 +226,8 @@ namespace TALDAREN.API.Controllers
             }).ToListAsync();
 
             //Перебираем все страницы по фильтру
-            var textQualityPipelineStatus99 =
-                backPipelineStatuses.Find(p => p.Id == 643);
+            var textQualityPipelineStatusUnknown =
+                backPipelineStatuses.Find(p => p.Id == Constants.PipelineStatusUnknownId);
 
             foreach (var page in pagesFiltered)
             {
@@ -287,13 +288,13 @@ namespace TALDAREN.API.Controllers
 
                 if (pageReport == null)
                 {
-                    report.PipelineStatus = textQualityPipelineStatus99;
+                    report.PipelineStatus = textQualityPipelineStatusUnknown;
                     listFiltered.Add(report);
                     continue;
                 }
 
                 var status = backPipelineStatuses.Find(p => p.Id == pageReport.TextQualityPipelineStatusId)
-                             ?? backPipelineStatuses.Find(p => p.Id == 643);
+                             ?? backPipelineStatuses.Find(p => p.Id == Constants.PipelineStatusUnknownId);
 
                 report.Id = page.Id;
                 report.Priority = pageReport.Priority;
