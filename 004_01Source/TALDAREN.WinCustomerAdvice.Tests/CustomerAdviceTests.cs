@@ -100,6 +100,20 @@ namespace TALDAREN.WinCustomerAdvice.Tests
         }
 
         [Fact]
+        public void A_list_form_of_the_framework_lays_its_controls_out_apart()
+        {
+            Ui.Run(() =>
+            {
+                frmBaseList list = new frmBaseList();
+                list.Show();
+                Application.DoEvents();
+                Control[] controls = list.Controls.Cast<Control>().ToArray();
+                Assert.DoesNotContain(controls, a => controls.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
+                Assert.True(list.ClientRectangle.Contains(controls.Single(c => c.Name == "UBClose").Bounds));
+            });
+        }
+
+        [Fact]
         public void List_shows_saved_advice_and_refreshes_after_a_save_of_the_new_form()
         {
             Ui.Run(() =>

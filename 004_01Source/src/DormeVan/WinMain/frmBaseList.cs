@@ -29,14 +29,21 @@ namespace DormeVan.WinMain
 		{
 			this.ultraLabel1 = new UltraLabel();
 			this.ultraLabel1.Text = "查询方案";
+			this.ultraLabel1.Location = new Point(10, 16);
+			this.ultraLabel1.Size = new Size(80, 21);
 			this.UCQueryScheme = new UltraCombo();
-			this.UBSearch = NewButton("UBSearch", "查");
-			this.UBSet = NewButton("UBSet", "设置");
-			this.UBExport = NewButton("UBExport", "导出");
-			this.UBNew = NewButton("UBNew", "新增");
-			this.UBModify = NewButton("UBModify", "修改");
-			this.UBClose = NewButton("UBClose", "关闭");
+			this.UCQueryScheme.Location = new Point(92, 16);
+			this.UCQueryScheme.Size = new Size(160, 21);
+			this.UBSearch = NewButton("UBSearch", "查", 256);
+			this.UBSet = NewButton("UBSet", "设置", 343);
+			this.UBExport = NewButton("UBExport", "导出", 435);
+			this.UBNew = NewButton("UBNew", "新增", 527);
+			this.UBModify = NewButton("UBModify", "修改", 619);
+			this.UBClose = NewButton("UBClose", "关闭", 711);
+			this.ClientSize = new Size(792, 463);
 			this.UGList = new UltraGrid();
+			this.UGList.Location = new Point(7, 48);
+			this.UGList.Size = new Size(780, 408);
 			this.UGList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.Controls.AddRange(new Control[] { this.ultraLabel1, this.UCQueryScheme, this.UBSearch, this.UBSet,
 				this.UBExport, this.UBNew, this.UBModify, this.UBClose, this.UGList });
@@ -45,11 +52,12 @@ namespace DormeVan.WinMain
 			this.UBClose.Click += new EventHandler(this.UBClose_Click);
 		}
 
-		private static UltraButton NewButton(string name, string text)
+		private static UltraButton NewButton(string name, string text, int x)
 		{
 			UltraButton button = new UltraButton();
 			button.Name = name;
 			button.Text = text;
+			button.Location = new Point(x, 13);
 			button.Size = new Size(75, 26);
 			return button;
 		}
